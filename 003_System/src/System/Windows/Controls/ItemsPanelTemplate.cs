@@ -1,0 +1,13 @@
+namespace System.Windows.Controls
+{
+    /// <summary>
+    /// The factory passed in becomes the template's VisualTree.
+    /// </summary>
+    public class ItemsPanelTemplate : FrameworkTemplate
+    {
+        public ItemsPanelTemplate(FrameworkElementFactory root)
+        {
+            VisualTree = root;
+        }
+    }
+}
