@@ -1,3 +1,4 @@
+using Boolean = System.Boolean;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -97,7 +98,7 @@ namespace OpenFW.GlUtil
 			const String glFuncName = "Play";
 			GL.Enable(EnableCap.Blend);
 			if (!suppressErrorCheck) Globals.CheckError(typeof(GlStringToTextureMapping).Name, glFuncName, "GL.Enable-1");
-			GL.BlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.OneMinusSrcAlpha);
+			GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha);
 			if (!suppressErrorCheck) Globals.CheckError(typeof(GlStringToTextureMapping).Name, glFuncName, "GL.BlendFunc");
 
 			GL.Enable(EnableCap.Texture2D);

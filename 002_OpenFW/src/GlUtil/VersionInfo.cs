@@ -1,3 +1,4 @@
+using Boolean = System.Boolean;
 using System;
 using System.Collections.Generic;
 using System.Text;
