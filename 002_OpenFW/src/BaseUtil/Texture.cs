@@ -54,6 +54,10 @@ namespace OpenFW.BaseUtil
             // Without mipmaps the default minifying filter would leave the texture incomplete.
             GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Linear);
             GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Linear);
+            // Clamped, so a coordinate at an edge samples that edge only (text decorations use
+            // the white texel at 0,0) and tiles at an edge don't blend with the opposite edge.
+            GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapS, (int)TextureWrapMode.ClampToEdge);
+            GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapT, (int)TextureWrapMode.ClampToEdge);
             GL.TexImage2D(TextureTarget.Texture2D, 0, _internalFormat, PhysicalWidth, PhysicalHeight, 0, _format, _type, pixels);
             Globals.CheckError(typeof(Texture).Name, "CreateAndBindPhysicalTexture", "GL.TexImage2D");
         }

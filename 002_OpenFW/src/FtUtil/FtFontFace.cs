@@ -462,12 +462,14 @@ namespace OpenFW.FtUtil {
             if (bitmapData != null) {
 
                 if (impactBitmapSequenzByteData != null) {
-                    for (int byteRow = 0; byteRow < ftGlyphGeometry.TextureExcerpt.Height; ++byteRow) {
+                    // Rows and columns past the target bitmap are cut: an outlined, emboldened or
+                    // very wide glyph can be larger than the tile of an individual bitmap.
+                    for (int byteRow = 0; byteRow < ftGlyphGeometry.TextureExcerpt.Height && (individualTargetBitmap ? 0 : ftGlyphGeometry.TextureExcerpt.Y) + byteRow + bitmapOffsetY < bitmapData.Height; ++byteRow) {
                         int byteCol = byteRow * boudingRectPt.Width;
                         // Each pixel is 4 bytes, so X is shifted by 2. An individual bitmap starts
                         // at its own origin, and the shared bitmap at the tile's origin.
                         int bitmapPtr = individualTargetBitmap ? (byteRow + bitmapOffsetY) * bitmapData.Stride : (ftGlyphGeometry.TextureExcerpt.Y + byteRow + bitmapOffsetY) * bitmapData.Stride + (ftGlyphGeometry.TextureExcerpt.X << 2);
-                        for (int powOf2Row = 0; powOf2Row < ftGlyphGeometry.TextureExcerpt.Width; ++powOf2Row) {
+                        for (int powOf2Row = 0; powOf2Row < ftGlyphGeometry.TextureExcerpt.Width && (individualTargetBitmap ? 0 : ftGlyphGeometry.TextureExcerpt.X) + powOf2Row < bitmapData.Width; ++powOf2Row) {
                             byte alpha = 0x0;
 
                             // Columns beyond the rendered width are written as 0, which clears the
