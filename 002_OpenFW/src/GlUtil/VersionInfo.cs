@@ -51,7 +51,7 @@ namespace OpenFW.GlUtil
 		public Boolean GLEXT_EXT_texture_edge_clamp { get { return Extensions.ContainsKey("GL_EXT_texture_edge_clamp"); } }
 		public Boolean GLEXT_texture_sRGB { get { return Extensions.ContainsKey("GL_EXT_texture_sRGB"); } }		
 		public Boolean GLEXT_texture_non_power_of_two { get { return Extensions.ContainsKey("GL_ARB_texture_non_power_of_two"); } }
-		public Boolean GLEXT_framebuffer_object { get { return this.Extensions.ContainsKey("GL_OES_framebuffer_object") && this.Extensions["GL_OES_framebuffer_object"]; } }
+		public Boolean GLEXT_framebuffer_object { get { return this.Extensions.ContainsKey("GL_EXT_framebuffer_object") && this.Extensions["GL_EXT_framebuffer_object"]; } }
 		public Boolean GLEXT_framebuffer_blit { get { return this.Extensions.ContainsKey("GL_EXT_framebuffer_blit"); } }
 
 		private VersionInfo() { }
