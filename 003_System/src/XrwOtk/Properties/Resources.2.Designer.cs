@@ -1,21 +1,10 @@
 namespace XrwOtk.Properties
 {
     using System;
+    using System.ComponentModel;
 
-    public class Resources
+    public partial class Resources
     {
-        private static byte[] _IMAGE_ABORT_48;
-        private static byte[] _IMAGE_APPBUTTON_16;
-        private static byte[] _IMAGE_ARROWDOWN_16_GTK2;
-        private static byte[] _IMAGE_ARROWLEFT_16_GTK2;
-        private static byte[] _IMAGE_ARROWRIGHT_16_GTK2;
-        private static byte[] _IMAGE_ARROWUP_16_GTK2;
-        private static byte[] _IMAGE_ARROWDOWN_16_WIN;
-        private static byte[] _IMAGE_ARROWLEFT_16_WIN;
-        private static byte[] _IMAGE_ARROWRIGHT_16_WIN;
-        private static byte[] _IMAGE_ARROWUP_16_WIN;
-        private static byte[] _IMAGE_ATTENTION_16;
-
         /// <summary>
         ///		Gets the bitmap data of the 48 pixel abort image.
         /// </summary>

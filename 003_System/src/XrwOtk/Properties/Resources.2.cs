@@ -10,25 +10,7 @@ namespace XrwOtk.Properties {
     /// Every member is static, so instances of this class carry no data, and all callers in the
     /// process read from the same set of cached arrays.
     /// </summary>
-    public class Resources {
-        
-        /// <summary>
-        /// Backing cache for the smallest image. It stays null until the matching getter first
-        /// runs; from then on it holds the decoded bytes.
-        /// </summary>
-        private static byte[] _IMAGE_MYFOLDER_16_GTK2;
-        
-        /// <summary>
-        /// Backing cache for the middle image. It follows the same null-until-first-read rule as
-        /// the other two fields.
-        /// </summary>
-        private static byte[] _IMAGE_MYFOLDER_24_GTK2;
-        
-        /// <summary>
-        /// Backing cache for the largest image. It is filled only by its own getter and is never
-        /// reset afterwards.
-        /// </summary>
-        private static byte[] _IMAGE_MYFOLDER_32_GTK2;
+    public partial class Resources {
         
         /// <summary>
         /// The attribute tags this property with the Stock16 size marker. The getter below does not
@@ -63,7 +45,7 @@ namespace XrwOtk.Properties {
                 if (_IMAGE_MYFOLDER_24_GTK2 == null) {
                     // This literal is decoded on its own. Editing it affects only this property's
                     // output and leaves the other two images as they are.
-                    _IMAGE_MYFOLDER_24_GTK2 = System.Convert.FromBase64String("Qk32BgAAAAAAADYAAAAoAAAAGAAAABgAAAABABgAAAAAAMAGAAAAAAAAAAAAAAAAAAAAAAAA////////////////////////////////////////////////////////////////////////////////////////////////////v7+/rKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysvb29////////UFlZPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKUVtb////////TltbiaSkiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiKOjTltb////////TltbtsfFv87Ov87Ov87Ow9HR3+bm4+rq5evr5Orq0dvb0Nvb4+rq5evr4+rq3ubmv87Ov87Ov87Ov87OtsfFTltb////////Tltbv87Ow9PRw9PRw9PRw9PSdYSDZnZ1ZnZ1dYSDxdXTxdXTdYSDZnZ1ZnZ1dYSDw9PSw9PRw9PRwtLQv87OT1xb////////R1VUytjXu83Lu83Lu83Lu83LZnZ1u83Lu83LZnZ1u83Lu83LZnZ1u83Lu83LZnZ1u83Lu83Lu83Lu83Lv9DOSFZV////////S1lYzNnYtsnHtsnHtsnHwtLQd4WFtsnHtsnHZnZ12uTj2uTjZnZ1tsnHt8rId4aGxNTStsnHtsnHtsnHwdHPTFta////////Tl5cydfWscXEscXEscXEeYeGr7i43OXktcjHcIB/ZnZ1ZnZ1cIB/ucvK3+jnoKmpcoB/scXEscXEscXEw9PST19e////////UmJhw9PSrMHArMHArMHAi56dX21tiJST3uTkusvKrMHArMHAw9LR2N/feYaFY3FwkaSjrMHArMHArMHAxdTTU2Ri////////VWdlxdTTp728p728p728p728l6yrZ3Z1bXp5ztXUxtXU0t3dvMTDY3Fwbn59nrKxp728p728p728p728wdHQV2hm////////VWdlwdHQp728p728pry7pry7pry7pry7dIWDYG1trLW0kpycXmxrgJOSpry7pry7pry7pry7pry7pry7usvKWmxq////////WWtpw9LRpry7pry7pry7pry7pry7ore2ore2YG1tYG1tXmxrgJOSpbu6pbu6pry7pry7pry7pry7pry7usvKWmxq////////WWtpw9LRpry7pry7pry7pry7pry7ore2pry7nrGxZnV0l6uqpry7pry7pry7pry7pry7pry7pry7pry7usvKWmxq////////bn99w9LRw9LRw9LRw9LRw9PSw9LSu8zMqb++rMHBnrGxp7u7qb++qb++qb++qb++qb++qb++qb++qb++tcjHXnFu////////yM/OYnZzYHRxYHRxYHRxYXRxZHh1n7CvwNDQqb++qb++qb++rMHBrMHBrMHBrMHBrMHBrMHBrMHBrMHBsMTEYXVy////////////Vmdla318ZHd2ZHd2ZHd2Y3d2ZXl3qbm4x9XVx9XVx9XVx9XVx9XVx9XVx9XVx9XVx9XVx9XVx9XVv87OY3d0////////////WmtpgZORbYKAbYKAbYKAbYKAaoB+Znt4YnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzq7a0////////////XW9slKWjdoyKdoyKdoyKdoyKdoyKdoyKhZmXi52biJuZh5qYhZiWgpaUgJWTfpORfpORfpOReY6MaXx5////////////////YXJwpLSyfJOQfJOQfJOQfJOQfJOQjKCdip2aZ3t4Znp3Znp3Znp3Znp3ZXl2ZXl2ZXl2ZXl2bH98vMXE////////////////aHt5pbSyp7e1pbWzo7OxoLGvnq+tl6elbIB94+bm////////////////////////////////////////////////////////u8TCaXx6ZXh1ZXh1ZXh1ZHh1ZHh1boF+zNLR////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////");
+                    _IMAGE_MYFOLDER_24_GTK2 = System.Convert.FromBase64String("Qk32BgAAAAAAADYAAAAoAAAAGAAAABgAAAABABgAAAAAAMAGAAAAAAAAAAAAAAAAAAAAAAAA////////////////////////////////////////////////////////////////////////////////////////////////////v7+/rKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysrKysvb29////////UFlZPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKPkpKUVtb////////TltbiaSkiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiqamiKOjTltb////////TltbtsfFv87Ov87Ov87Ow9HR3+bm4+rq5evr5Orq0dvb0Nvb4+rq5evr4+rq3ubmv87Ov87Ov87Ov87OtsfFTltb////////Tltbv87Ow9PRw9PRw9PRw9PSdYSDZnZ1ZnZ1dYSDxdXTxdXTdYSDZnZ1ZnZ1dYSDw9PSw9PRw9PRwtLQv87OT1xb////////R1VUytjXu83Lu83Lu83Lu83LZnZ1u83Lu83LZnZ1u83Lu83LZnZ1u83Lu83LZnZ1u83Lu83Lu83Lu83Lv9DOSFZV////////S1lYzNnYtsnHtsnHtsnHwtLQd4WFtsnHtsnHZnZ12uTj2uTjZnZ1tsnHt8rId4aGxNTStsnHtsnHtsnHwdHPTFta////////Tl5cydfWscXEscXEscXEeYeGr7i43OXktcjHcIB/ZnZ1ZnZ1cIB/ucvK3+jnoKmpcoB/scXEscXEscXEw9PST19e////////UmJhw9PSrMHArMHArMHAi56dX21tiJST3uTkusvKrMHArMHAw9LR2N/feYaFY3FwkaSjrMHArMHArMHAxdTTU2Ri////////VWdlxdTTp728p728p728p728l6yrZ3Z1bXp5ztXUxtXU0t3dvMTDY3Fwbn59nrKxp728p728p728p728wdHQV2hm////////VWdlwdHQp728p728pry7pry7pry7pry7dIWDYG1trLW0kpycXmxrgJOSpry7pry7pry7pry7pry7pry7usvKWmxq////////WWtpw9LRpry7pry7pry7pry7pry7ore2ore2YG1tYG1tXmxrgJOSpbu6pbu6pry7pry7pry7pry7pry7usvKWmxq////////WWtpw9LRpry7pry7pry7pry7pry7ore2pry7nrGxZnV0l6uqpry7pry7pry7pry7pry7pry7pry7pry7usvKWmxq////////bn99w9LRw9LRw9LRw9LRw9PSw9LSu8zMqb++rMHBnrGxp7u7qb++qb++qb++qb++qb++qb++qb++qb++tcjHXnFu////////yM/OYnZzYHRxYHRxYHRxYXRxZHh1n7CvwNDQqb++qb++qb++rMHBrMHBrMHBrMHBrMHBrMHBrMHBrMHBsMTEYXVy////////////Vmdla318ZHd2ZHd2ZHd2Y3d2ZXl3qbm4x9XVx9XVx9XVx9XVx9XVx9XVx9XVx9XVx9XVx9XVx9XVv87OY3d0////////////WmtpgZORbYKAbYKAbYKAbYKAaoB+Znt4YnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzYnZzq7a0////////////XW9slKWjdoyKdoyKdoyKdoyKdoyKdoyKhZmXi52biJuZh5qYhZiWgpaUgJWTfpORfpORfpOReY6MaXx5////////////////YXJwpLSyfJOQfJOQfJOQfJOQfJOQjKCdip2aZ3t4Znp3Znp3Znp3Znp3ZXl2ZXl2ZXl2ZXl2bH98vMXE////////////////aHt5pbSyp7e1pbWzo7OxoLGvnq+tl6elbIB94+bm////////////////////////////////////////////////////////u8TCaXx6ZXh1ZXh1ZXh1ZHh1ZHh1boF+zNLR////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////");
                 }
                 // Returns the cached array, which is shared by reference with every other caller
                 // of this property.

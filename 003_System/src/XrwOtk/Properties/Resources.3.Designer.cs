@@ -3,11 +3,7 @@
 namespace XrwOtk.Properties {
     
     
-    public class Resources {
-        private static byte[] _IMAGE_PASTE_48_GTK2;
-        private static byte[] _IMAGE_PASTE_16_WIN;
-        private static byte[] _IMAGE_PASTE_24_WIN;
-        private static byte[] _IMAGE_PASTE_32_WIN;
+    public partial class Resources {
         [global::System.ComponentModel.StockImageSize(global::System.ComponentModel.StockImageSizeAttribute.StockSize.Stock48)]
         public static byte[] IMAGE_PASTE_48_GTK2 {
             get {

@@ -4,20 +4,8 @@ namespace XrwOtk.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
-    public class Resources {
+    public partial class Resources {
         
-        private static byte[] _IMAGE_RIBBON_CLOSE_32_GTK2;
-        
-        private static byte[] _IMAGE_RIBBON_EXIT_16_WIN;
-        
-        private static byte[] _IMAGE_RIBBON_EXIT_32_WIN;
-        
-        private static byte[] _IMAGE_RIBBON_EXIT_16_GTK2;
-        
-        private static byte[] _IMAGE_RIBBON_EXIT_32_GTK2;
-        
-        private static byte[] _IMAGE_RIBBON_NEW_16_WIN;
-
         [System.ComponentModel.StockImageSize(System.ComponentModel.StockImageSizeAttribute.StockSize.Stock32)]
         public static byte[] IMAGE_RIBBON_CLOSE_32_GTK2 {
             get {

@@ -7,35 +7,7 @@ namespace XrwOtk.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
-    public class Resources {
-        
-        /// <summary>
-        /// Cache behind IMAGE_PRINT_48_WIN, and only that property's getter writes it. Null means
-        /// either that the property has not been read yet or that an earlier decode threw before
-        /// the assignment finished. Because the field is static, one decoded array is shared by
-        /// every caller for as long as the application domain lives, and nothing in the class ever
-        /// clears it.
-        /// </summary>
-        private static byte[] _IMAGE_PRINT_48_WIN;
-        
-        /// <summary>
-        /// Cache behind IMAGE_RETRY_16, filled on first read and never reset. It is kept apart from
-        /// the 24 and 32 caches, so asking for one size never decodes or holds memory for another.
-        /// </summary>
-        private static byte[] _IMAGE_RETRY_16;
-        
-        /// <summary>
-        /// Cache behind IMAGE_RETRY_24, following the same rule as the other fields: null until the
-        /// first successful read of its property, then the same array for good.
-        /// </summary>
-        private static byte[] _IMAGE_RETRY_24;
-        
-        /// <summary>
-        /// Cache behind IMAGE_RETRY_32, the last of the three retry sizes. Like the others, it is
-        /// written only inside its own getter, so code outside this class cannot replace the stored
-        /// array.
-        /// </summary>
-        private static byte[] _IMAGE_RETRY_32;
+    public partial class Resources {
         
         /// <summary>
         ///   Looks up a localized resource of type System.Byte[].

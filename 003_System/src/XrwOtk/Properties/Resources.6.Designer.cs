@@ -15,20 +15,8 @@ namespace XrwOtk.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
-    public class Resources {
+    public partial class Resources {
         
-        private static byte[] _IMAGE_RIBBON_SAVE_32_GTK2;
-        
-        private static byte[] _IMAGE_RIBBON_SAVEAS_16_WIN;
-        
-        private static byte[] _IMAGE_RIBBON_SAVEAS_32_WIN;
-        
-        private static byte[] _IMAGE_RIBBON_SAVEAS_16_GTK2;
-        
-        private static byte[] _IMAGE_RIBBON_SAVEAS_32_GTK2;
-
-        private static byte[] _IMAGE_QUESTION_16;
-
         [global::System.ComponentModel.StockImageSize(global::System.ComponentModel.StockImageSizeAttribute.StockSize.Stock32)]
         public static byte[] IMAGE_RIBBON_SAVE_32_GTK2 {
             get {

@@ -8,6 +8,7 @@
  * inspects the running platform.
  */
 using System;
+using System.ComponentModel;
 
 namespace XrwOtk.Properties
 {

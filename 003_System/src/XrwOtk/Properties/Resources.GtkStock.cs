@@ -8,6 +8,7 @@
  * Convert.
  */
 using System;
+using System.ComponentModel;
 
 namespace XrwOtk.Properties {
     public partial class Resources {

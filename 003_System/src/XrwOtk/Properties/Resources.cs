@@ -10,36 +10,15 @@
 namespace XrwOtk.Properties
 {
     using System;
+    using System.ComponentModel;
 
     /// <summary>
     /// A class with only static members, reached through the type name as Resources.IMAGE_ERROR_48
     /// and so on. It is not declared static, so new Resources() still compiles, but such an
     /// instance has no data or behaviour of its own.
     /// </summary>
-    public class Resources
+    public partial class Resources
     {
-        /// <summary>
-        /// Cache for IMAGE_ERROR_48. It is null from type load until the first successful read of
-        /// that property, and only that getter assigns it. Nothing in this class sets it back to
-        /// null, so once filled it keeps the same array for the life of the process.
-        /// </summary>
-        private static byte[] _IMAGE_ERROR_48;
-        /// <summary>
-        /// Cache for IMAGE_FILEGENERIC_16, following the same rule: null means not yet decoded, and
-        /// after that it holds the array that every later read returns.
-        /// </summary>
-        private static byte[] _IMAGE_FILEGENERIC_16;
-        /// <summary>
-        /// Cache for IMAGE_FILEGENERIC_24. Only the IMAGE_FILEGENERIC_24 getter writes it, so
-        /// reading the 16 or 32 variants never fills it.
-        /// </summary>
-        private static byte[] _IMAGE_FILEGENERIC_24;
-        /// <summary>
-        /// Cache for IMAGE_FILEGENERIC_32, the largest of the three generic-file arrays. It stays
-        /// null, and costs no decoded memory, until something asks for that size.
-        /// </summary>
-        private static byte[] _IMAGE_FILEGENERIC_32;
-
         /// <summary>
         /// The attribute is fixed metadata on the property. Code that looks it up through
         /// reflection, for example with GetCustomAttributes, sees Stock48 here. The member name and

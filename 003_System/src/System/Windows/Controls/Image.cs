@@ -110,7 +110,7 @@ namespace System.Windows.Controls
 
             // Makes the bitmap transparent, when any other pixel is behind its alpha channel.
             _drawingContent.Push(new GlCmdEnable(EnableCap.Blend));
-            _drawingContent.Push(new GlCmdBlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.OneMinusSrcAlpha));
+            _drawingContent.Push(new GlCmdBlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha));
 
             _drawingContent.Push(new GlCmdEnable(EnableCap.Texture2D));
             _drawingContent.Push(new GlCmdBindTexture(TextureTarget.Texture2D, picture.Tex.Id));

@@ -109,7 +109,6 @@ namespace System.Windows.Controls
 			this._glWindow.Closing += this.HandleClosing;
 			this._glWindow.Closed += this.HandleClosed;
 			this._glWindow.WindowStateChanged += this.HandleWindowStateChanged;
-			this._glWindow.FileDrop += this.HandleFileDrop;
 			Idle += HandleIdleTasks;
 			this.SetValue(Control.BorderThicknessProperty, new Thickness(0.0));
 			// The window is registered with the application last, once it is fully set up.
@@ -146,7 +145,6 @@ namespace System.Windows.Controls
 			this._glWindow.Closing -= this.HandleClosing;
 			this._glWindow.Closed -= this.HandleClosed;
 			this._glWindow.WindowStateChanged -= this.HandleWindowStateChanged;
-			this._glWindow.FileDrop -= this.HandleFileDrop;
 			Idle -= this.HandleIdleTasks;
 			if (this._glWindow.Exists)
 			{
@@ -342,7 +340,7 @@ namespace System.Windows.Controls
 		{
 		}
 
-		public virtual void HandleFileDrop(object sender, OpenTK.Input.FileDropEventArgs e)
+		public virtual void HandleFileDrop(object sender, EventArgs e)
 		{
 		}
 
