@@ -402,6 +402,7 @@ namespace System.Windows.Data
 
         internal void ResolvePropertyDefaultSettings(BindingMode suggestedMode, UpdateSourceTrigger updateTrigger, FrameworkPropertyMetadata propertyMetadata)
         {
+            this._bindingMode = suggestedMode;
             // Only a Default mode is replaced; OneWay is used unless the property metadata asks
             // for TwoWay by default.
             if (suggestedMode == BindingMode.Default)
@@ -570,7 +571,7 @@ namespace System.Windows.Data
             {
                 throw new ArgumentNullException("target");
             }
-            if (target == null)
+            if (targetProperty == null)
             {
                 throw new ArgumentNullException("targetProperty");
             }

@@ -173,12 +173,19 @@ namespace System.Windows.Media
 			bool HasAlphaComponent = color.Length == 4 || color.Length == 8;
 			bool HasHexNotation = color.Length == 6 || color.Length == 8;
 
-			// Short forms use one hex digit per channel and parse it as it stands, so "F00" gives
-			// R 15 and "8F00" gives alpha 8.
+			// Short forms use one hex digit per channel, doubled, so "F00" gives R 255 and "8F00"
+			// gives alpha 0x88.
 			string AChannel = HasAlphaComponent ? (HasHexNotation ? color.Substring (0, 2) : color.Substring (0, 1)) : "";
 			string RChannel = HasAlphaComponent ? (HasHexNotation ? color.Substring (2, 2) : color.Substring (1, 1)) : (HasHexNotation ? color.Substring (0, 2) : color.Substring (0, 1));
 			string GChannel = HasAlphaComponent ? (HasHexNotation ? color.Substring (4, 2) : color.Substring (2, 1)) : (HasHexNotation ? color.Substring (2, 2) : color.Substring (1, 1));
 			string BChannel = HasAlphaComponent ? (HasHexNotation ? color.Substring (6, 2) : color.Substring (3, 1)) : (HasHexNotation ? color.Substring (4, 2) : color.Substring (2, 1));
+			if (!HasHexNotation)
+			{
+				AChannel += AChannel;
+				RChannel += RChannel;
+				GChannel += GChannel;
+				BChannel += BChannel;
+			}
 			
 			byte b = 255;
 			if (HasAlphaComponent)
