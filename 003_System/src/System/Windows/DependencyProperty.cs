@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 
+using X11.Diagnostics;
+
 namespace System.Windows
 {
     public sealed class DependencyPropertyKey
@@ -215,6 +217,14 @@ namespace System.Windows
         }
 
         /// <summary>
+        /// Registers this same instance under another owner, keeping its metadata.
+        /// </summary>
+        public DependencyProperty AddOwner(Type ownerType)
+        {
+            return AddOwner(ownerType, null);
+        }
+
+        /// <summary>
         /// Registers this same instance under another owner. If a property of that name is already
         /// visible through the owner's hierarchy, that one is returned and typeMetadata is ignored.
         /// </summary>
@@ -275,6 +285,14 @@ namespace System.Windows
 
             return dp;
         }
+        /// <summary>
+        /// Registers without a validation callback.
+        /// </summary>
+        public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
+        {
+            return Register(name, propertyType, ownerType, typeMetadata, null);
+        }
+
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata, ValidateValueCallback validateValueCallback)
         {
             if (string.IsNullOrWhiteSpace(name))
@@ -340,6 +358,14 @@ namespace System.Windows
                 ownertypeDepPropDictionary.Add(name, dependencyProperty);
             }
             return dependencyProperty;
+        }
+
+        /// <summary>
+        /// Registers an attached property without a validation callback.
+        /// </summary>
+        public static DependencyProperty RegisterAttached(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
+        {
+            return RegisterAttached(name, propertyType, ownerType, typeMetadata, null);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace System.Windows
         /// Sums the visual offsets of the element and every UIElement ancestor, giving its position
         /// relative to the top of the visual tree; a null element yields a zero vector.
         /// </summary>
-        public static Vector AggregateVisualOffsets(UIElement element)
+        public static Vector AggregateVisualOffsets(this UIElement element)
         {
             if (element == null)
             {

@@ -55,7 +55,7 @@ namespace System.Windows.Controls
             set { SetValue(BackgroundProperty, value); }
         }
 
-        public System.Collections.Generic.IList<UIElement> Children
+        public UIElementCollection Children
         {
             get { return _uiElementCollection; }
         }

@@ -393,7 +393,7 @@ namespace System.Windows.Controls
             else
             {
                 var arrangeData = new System.Collections.Generic.List<ElementData>();
-                var maxSize = new CSize(0, 0);
+                var maxSize = new Size(0, 0);
 
                 // 测量出期望时尽量处理最大化 
                 for (var i = 0; i < _uiElementCollection.Count; ++i)
