@@ -508,9 +508,9 @@ namespace System.Windows.Controls
                         Size measuredSize = element.DesiredSize;
 
                         place.X = copyLeftWidth;
-                        // Bottom children stack upward from the bottom edge. The offset moves by
-                        // height plus margin, but the position subtracts only the height.
-                        place.Y = bottomOffset - measuredSize.Height;
+                        // Bottom children stack upward from the bottom edge. Like the slot, the
+                        // position and the offset both take height plus margin.
+                        place.Y = bottomOffset - (measuredSize.Height + margin.Height);
                         bottomOffset -= measuredSize.Height + margin.Height;
 
                         size.Width = tempCopyWidth;
@@ -535,7 +535,7 @@ namespace System.Windows.Controls
 
                         Size measuredSize = element.DesiredSize;
 
-                        place.X = rightOffset - measuredSize.Width;
+                        place.X = rightOffset - (measuredSize.Width + margin.Width);
                         place.Y = copyTopHeight;
                         rightOffset -= measuredSize.Width + margin.Width;
 
