@@ -92,6 +92,12 @@ namespace System.Windows {
 			}
 		}
 		
+		// Lets an EventRoute call the handler through the (overridable) typed invocation.
+		internal void InvokeHandler (Delegate handler, object target)
+		{
+			InvokeEventHandler (handler, target);
+		}
+
 		protected virtual void OnSetSource (object source)
 		{
 		}

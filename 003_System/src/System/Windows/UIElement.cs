@@ -255,7 +255,7 @@ namespace System.Windows
         // Events
 
         // IsEnabled Event
-        internal event DependencyPropertyChangedEventHandler IsEnabledChanged;
+        public event DependencyPropertyChangedEventHandler IsEnabledChanged;
 
         /// <summary>
         ///  Occurs when the Mouse capture state of this element changes.
@@ -264,15 +264,17 @@ namespace System.Windows
         {
             add
             {
-                _isMouseCapturedChanged += value;
+                EnsureEventHandlersStore();
+                EventHandlersStore.Add(IsMouseCapturedChangedKey, value);
             }
             remove
             {
-                _isMouseCapturedChanged -= value;
+                if (EventHandlersStore != null)
+                {
+                    EventHandlersStore.Remove(IsMouseCapturedChangedKey, value);
+                }
             }
         }
-
-        private event DependencyPropertyChangedEventHandler _isMouseCapturedChanged;
 
         /// <summary>
         ///  IsVisible event.
@@ -606,7 +608,7 @@ namespace System.Windows
         private static void OnIsMouseCapturedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             Debug.Assert(d as UIElement != null, "Unabpe to cast 'd' to 'UIElement'.");
-            (d as UIElement).OnIsMouseCapturedChanged(e);
+            (d as UIElement).RaiseIsMouseCapturedChanged(e);
         }
 
         // IsMouseCaptured Changed Event
@@ -680,6 +682,8 @@ namespace System.Windows
         // Called when Visibility changes.
         private static void OnVisibilityChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
+            // Layout and drawing run again, so a Collapsed element leaves the layout at once.
+            ((UIElement)d).InvalidateVisual();
         }
 
         internal bool ReadFlag(CoreFlags field)
@@ -1084,6 +1088,28 @@ namespace System.Windows
 
         internal static void BuildRouteHelper(DependencyObject invocationTarget, EventRoute route, RoutedEventArgs e)
         {
+            // The event bubbles: the target's handlers come first, then those of each parent up to
+            // the root window.
+            DependencyObject d = invocationTarget;
+            while (d != null)
+            {
+                UIElement uiElement = d as UIElement;
+                ContentElement contentElement = d as ContentElement;
+                if (uiElement != null)
+                {
+                    route.AddHandlers(uiElement, uiElement.EventHandlersStore);
+                    d = VisualTreeHelper.ParentVisual(uiElement);
+                }
+                else if (contentElement != null)
+                {
+                    route.AddHandlers(contentElement, contentElement.EventHandlersStore);
+                    d = contentElement.GetUIParent();
+                }
+                else
+                {
+                    d = null;
+                }
+            }
         }
         // #endregion Internal Methods
 

@@ -224,28 +224,28 @@ namespace System.Windows.Input
 			}
 			else if (mouseButton == MouseButton.Middle)
 			{
-				if (joystickState.IsButtonDown(2) == true)
+				if (joystickState.IsButtonDown((OpenTK.Input.JoystickButton)2) == true)
 					return MouseButtonState.Pressed;
 				else
 					return MouseButtonState.Released;
 			}
 			else if (mouseButton == MouseButton.Right)
 			{
-				if (joystickState.IsButtonDown(1) == true)
+				if (joystickState.IsButtonDown((OpenTK.Input.JoystickButton)1) == true)
 					return MouseButtonState.Pressed;
 				else
 					return MouseButtonState.Released;
 			}
 			else if (mouseButton == MouseButton.XButton1)
 			{
-				if (joystickState.IsButtonDown(3) == true)
+				if (joystickState.IsButtonDown((OpenTK.Input.JoystickButton)3) == true)
 					return MouseButtonState.Pressed;
 				else
 					return MouseButtonState.Released;
 			}
 			else if (mouseButton == MouseButton.XButton2)
 			{
-				if (joystickState.IsButtonDown(4) == true)
+				if (joystickState.IsButtonDown((OpenTK.Input.JoystickButton)4) == true)
 					return MouseButtonState.Pressed;
 				else
 					return MouseButtonState.Released;

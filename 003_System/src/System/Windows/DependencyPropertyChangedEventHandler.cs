@@ -1,0 +1,4 @@
+namespace System.Windows
+{
+    public delegate void DependencyPropertyChangedEventHandler(object sender, DependencyPropertyChangedEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace System.Windows.Input
+{
+    public delegate void KeyPressEventHandler(object sender, KeyPressEventArgs e);
+}

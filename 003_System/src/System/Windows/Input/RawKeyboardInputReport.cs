@@ -1,0 +1,13 @@
+namespace System.Windows.Input
+{
+    /// <summary>
+    /// Raw keyboard input.
+    /// </summary>
+    public class RawKeyboardInputReport : InputReport
+    {
+        public RawKeyboardInputReport(PresentationSource inputSource, InputType type, InputMode mode, int timestamp)
+            : base(inputSource, type, mode, timestamp)
+        {
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace System.Windows
+{
+    public delegate void NotifyDependencyPropertyValueChanged(object sender, DependencyPropertyChangedEventArgs e);
+}
