@@ -886,7 +886,7 @@ namespace System.Windows
                 {
                     ArrangeDirty = true; // Prevent recursion
 
-                    UIElement.PropagateFlags(this, CoreFlags.ArrangeDirty);
+                    UIElement.PropagateFlags(VisualTreeHelper.ParentVisual(this) as UIElement, CoreFlags.ArrangeDirty);
                 }
             }
         }
@@ -901,7 +901,7 @@ namespace System.Windows
                 {
                     MeasureDirty = true;
 
-                    UIElement.PropagateFlags(this, CoreFlags.MeasureDirty);
+                    UIElement.PropagateFlags(VisualTreeHelper.ParentVisual(this) as UIElement, CoreFlags.MeasureDirty);
 
                     WindowBase rootWindow = VisualTreeHelper.RootWindow(this);
                     if (rootWindow != null)
