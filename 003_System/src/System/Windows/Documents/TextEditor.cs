@@ -371,14 +371,25 @@ namespace System.Windows.Documents
         /// </summary>
         internal void OnKeyPress(KeyPressEventArgs e)
         {
-            // A character is inserted only when the selection is collapsed. With a non-empty
-            // selection the key press changes nothing.
+            // A non-empty selection is deleted first and the character is inserted where it
+            // was, so typing replaces the selection. Both edits form one undo record.
+            int anchor = _selection.AnchorPosition.GetSymbolOffset();
+            int moving = _selection.MovingPosition.GetSymbolOffset();
+            TextTreeDeleteContentUndoUnit deleteUndo = null;
+            if (anchor != moving)
+            {
+                ((TextContainer)this.TextContainer).UndoManager.SetState(UndoState.Normal);
+                deleteUndo = System.Windows.Documents.TextContainer.CreateDeleteContentUndoUnit((TextContainer)this.TextContainer, _selection.AnchorPosition as TextPointer, _selection.MovingPosition as TextPointer, anchor - moving);
+                ((TextContainer)this.TextContainer).UndoManager.Add(deleteUndo);
+                deleteUndo.Do();
+            }
             ITextPointer position = _selection.MovingPosition;
-            if (_selection.AnchorPosition.GetSymbolOffset() != _selection.MovingPosition.GetSymbolOffset())
-                return;
             ((TextContainer)this.TextContainer).UndoManager.SetState(UndoState.Normal);
             var undo = System.Windows.Documents.TextContainer.CreateInsertUndoUnit((TextContainer)this.TextContainer, position as TextPointer, new char[] { e.KeyChar });
-            ((TextContainer)this.TextContainer).UndoManager.Add(undo);
+            if (deleteUndo != null)
+                deleteUndo.Merge(undo);
+            else
+                ((TextContainer)this.TextContainer).UndoManager.Add(undo);
             undo.Do();
             Debug.Assert(_uiScope != null, "Unexpected null for field '_uiScope'.");
             Debug.Assert(_uiScope == null || _uiScope is TextBox, "Unexpected type for field '_uiScope'. Expect 'TextBox' but found '" + _uiScope.GetType().Name + "'.");

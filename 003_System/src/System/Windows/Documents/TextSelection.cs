@@ -240,9 +240,9 @@ namespace System.Windows.Documents
 
       Diagnostics.Debug.Assert(this.TextView.IsValid);
 
-      // Passing the same pointer as both ends gives an empty selection at the cursor. The mouse
-      // point is not used.
-      textSelection.Select(cursorPosition, cursorPosition);
+      // The anchor is a clone, so both ends are at the cursor but remain separate pointers that
+      // move independently. The mouse point is not used.
+      textSelection.Select(cursorPosition, cursorPosition.Clone());
     }
 
     /// <summary>
