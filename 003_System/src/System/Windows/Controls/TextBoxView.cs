@@ -165,7 +165,7 @@ namespace System.Windows.Controls
 			string inspectedText = asText.Text;
 
 			// Determine if the text is empty
-			if (string.IsNullOrWhiteSpace(inspectedText))
+			if (string.IsNullOrEmpty(inspectedText))
 			{
 				// Do not render empty text
 				return new Size(0.0, 0.0);
@@ -314,8 +314,8 @@ namespace System.Windows.Controls
 			// Determine if there are no entries in the line metrics
 			if (_lineMetrics.Count <= 0)
 			{
-				// This also covers text that is empty or whitespace-only, and a font that failed
-				// to load, because both leave the line list empty.
+				// This also covers empty text and a font that failed to load, because both leave
+				// the line list empty.
 				return -1;
 			}
 
