@@ -48,6 +48,15 @@ namespace X11
 
         [DllImport(LibX11)]
         public static extern TBoolean XCheckTypedWindowEvent(IntPtr display, IntPtr window, XEventName eventType, ref XEvent eventReturn);
+
+        [DllImport(LibX11)]
+        public static extern TInt XSetSelectionOwner(IntPtr display, IntPtr selection, IntPtr owner, TUlong time);
+
+        [DllImport(LibX11)]
+        public static extern TInt XConvertSelection(IntPtr display, IntPtr selection, IntPtr target, IntPtr property, IntPtr requestor, TUlong time);
+
+        [DllImport(LibX11)]
+        public static extern TInt XFlush(IntPtr display);
     }
 
     /// <summary>Predefined atoms (Xatom.h).</summary>

@@ -93,8 +93,8 @@ namespace OpenFW.FtUtil {
         /// line, with optional kerning and shrink (advance cut to the glyph's ink plus one pixel).
         /// Glyphs not yet on the page are put on the page texture. Returns, when createTexture is
         /// set, the mapping of one textured quad per character (with its decorations and
-        /// per-character colour/effects), otherwise null. extents26Dot6 is the advance width and
-        /// the line height; positions26Dot6 holds the pen position before each character and,
+        /// per-character colour/effects), otherwise null. A line feed starts a new line.
+        /// extents26Dot6 is the widest line's advance and the lines' height; positions26Dot6 holds the pen position before each character and,
         /// as last of text.Length + 1 entries, the end position.
         /// </summary>
         public GlStringToTextureMapping RenderStringLtR(String text, float characterSizeInPPEm, FtFontWeight weight, uint outlineThickness, GlyphVisualEffects visualEffects, int startX26Dot6, int startY26Dot6, Color4 foreColor, Dictionary<int, Tuple<Color?, GlyphVisualEffects>> characterFormats, bool applyKerning, bool applyShrink, bool createTexture, out Size extents26Dot6, out Point[] positions26Dot6) {
@@ -136,11 +136,21 @@ namespace OpenFW.FtUtil {
                 glyphs[i] = geometry;
             }
 
+            // A line feed starts the next line below, at the start position.
+            int lineHeight26Dot6 = page.LineHeightInPPEm << 6;
             int penX26Dot6 = startX26Dot6;
+            int penY26Dot6 = startY26Dot6;
+            int width26Dot6 = 0;
             for (int i = 0; i < text.Length; i++) {
                 if (applyKerning && i > 0)
                     penX26Dot6 += (int)(long)GetKerning(text[i - 1], text[i], sizeInPPEm).x;
-                positions26Dot6[i] = new Point(penX26Dot6, startY26Dot6);
+                positions26Dot6[i] = new Point(penX26Dot6, penY26Dot6);
+                if (text[i] == '\n') {
+                    width26Dot6 = Math.Max(width26Dot6, penX26Dot6 - startX26Dot6);
+                    penX26Dot6 = startX26Dot6;
+                    penY26Dot6 += lineHeight26Dot6;
+                    continue;
+                }
 
                 FtGlyphMetrics metrics = glyphs[i].Metrics26Dot6;
                 int advance26Dot6 = metrics.HorzAdvance;
@@ -148,10 +158,9 @@ namespace OpenFW.FtUtil {
                     advance26Dot6 = Math.Min(advance26Dot6, metrics.HorzBearingX + (glyphs[i].TextureExcerpt.Width << 6) + 64);
                 penX26Dot6 += advance26Dot6;
             }
-            positions26Dot6[text.Length] = new Point(penX26Dot6, startY26Dot6);
+            positions26Dot6[text.Length] = new Point(penX26Dot6, penY26Dot6);
 
-            int lineHeight26Dot6 = page.LineHeightInPPEm << 6;
-            extents26Dot6 = new Size(penX26Dot6 - startX26Dot6, lineHeight26Dot6);
+            extents26Dot6 = new Size(Math.Max(width26Dot6, penX26Dot6 - startX26Dot6), penY26Dot6 - startY26Dot6 + lineHeight26Dot6);
 
             if (!createTexture)
                 return null;
@@ -166,7 +175,6 @@ namespace OpenFW.FtUtil {
 
             float textureWidth = page.Texture.PhysicalWidth;
             float textureHeight = page.Texture.PhysicalHeight;
-            float baselineY = (startY26Dot6 >> 6) + page.VertAscenderInPPEm;
             GlyphVisualEffects strikes = GlyphVisualEffects.Underline | GlyphVisualEffects.DoubleUnderline | GlyphVisualEffects.Through | GlyphVisualEffects.DoubleThrough;
 
             for (int i = 0; i < text.Length; i++) {
@@ -185,7 +193,7 @@ namespace OpenFW.FtUtil {
                 FtGlyphMetrics metrics = glyphs[i].Metrics26Dot6;
                 mapping.MultiQuad.PushGlyph(excerpt.X / textureWidth, excerpt.Y / textureHeight,
                                             (excerpt.X + excerpt.Width) / textureWidth, (excerpt.Y + page.LineHeightInPPEm) / textureHeight,
-                                            positions26Dot6[i].X, startY26Dot6,
+                                            positions26Dot6[i].X, positions26Dot6[i].Y,
                                             metrics.HorzBearingX, 0, metrics.HorzBearingX + (excerpt.Width << 6), lineHeight26Dot6,
                                             color, (effects & GlyphVisualEffects.Italic) == GlyphVisualEffects.Italic, (int)outlineThickness << 6);
 
@@ -195,6 +203,7 @@ namespace OpenFW.FtUtil {
                     // line, to about half the x-height.
                     bool through = (effects & GlyphVisualEffects.Underline) != GlyphVisualEffects.Underline &&
                                    ((effects & GlyphVisualEffects.Through) == GlyphVisualEffects.Through || (effects & GlyphVisualEffects.DoubleUnderline) != GlyphVisualEffects.DoubleUnderline);
+                    float baselineY = (positions26Dot6[i].Y >> 6) + page.VertAscenderInPPEm;
                     float y = through ? baselineY - sizeInPPEm * 0.3f + page.UnderlinePosition / 64f : baselineY;
                     mapping.MultiQuad.PushStrike(effects, positions26Dot6[i].X / 64f, positions26Dot6[i + 1].X / 64f, y);
                 }
