@@ -124,6 +124,12 @@ namespace System.Windows
                 }
 
                 NotifyPropertyValueChanged(args);
+
+                FrameworkPropertyMetadata frameworkMetadata = metadata as FrameworkPropertyMetadata;
+                if (frameworkMetadata != null)
+                {
+                    TestSetValueAffects(frameworkMetadata);
+                }
             }
             else
             {

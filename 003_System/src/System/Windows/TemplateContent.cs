@@ -47,6 +47,8 @@ namespace System.Windows
 				{
 					_root = new Node();
 					_root.TargetType = node_top.Name;
+					// A declaration or text node has no attributes.
+					if(node_top.Attributes != null)
 					foreach(XmlAttribute attrib in node_top.Attributes)
 					{
 						// Dictionary.Add throws on a duplicate key; XML forbids repeated attribute
@@ -73,6 +75,7 @@ namespace System.Windows
 				parent.Children.Add(n);
 				
 				n.TargetType = node.Name;
+				if(node.Attributes != null)
 				foreach(XmlAttribute attrib in node.Attributes)
 				{
 					n.Attributes.Add(attrib.Name, attrib.Value);

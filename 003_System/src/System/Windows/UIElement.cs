@@ -290,12 +290,20 @@ namespace System.Windows
         /// <summary>
         /// This event notifies listeners that the element received focus.
         /// </summary>
-        public event RoutedEventHandler GotFocus;
+        public event RoutedEventHandler GotFocus
+        {
+            add { AddHandler(GotFocusEvent, value); }
+            remove { RemoveHandler(GotFocusEvent, value); }
+        }
 
         /// <summary>
         /// This event notifies listeners that the element lost focus.
         /// </summary>
-        public event RoutedEventHandler LostFocus;
+        public event RoutedEventHandler LostFocus
+        {
+            add { AddHandler(LostFocusEvent, value); }
+            remove { RemoveHandler(LostFocusEvent, value); }
+        }
 
         // #endregion Event Handlers
 
@@ -1439,21 +1447,12 @@ namespace System.Windows
 
         public void RaiseGotFocus()
         {
-            RoutedEventHandler handler = GotFocus;
-            if (handler != null)
-            {
-                // Handlers receive null event args and must not read from them.
-                handler(this, null);
-            }
+            RaiseEvent(new RoutedEventArgs(GotFocusEvent, this));
         }
 
         public void RaiseLostFocus()
         {
-            RoutedEventHandler handler = LostFocus;
-            if (handler != null)
-            {
-                handler(this, null);
-            }
+            RaiseEvent(new RoutedEventArgs(LostFocusEvent, this));
         }
 
 

@@ -312,20 +312,20 @@ namespace System.Windows.Controls
                     CellElementConstraints childConstraint = new CellElementConstraints(childElement);
                     if (childConstraint != null)
                     {
-                        // A child passes this check if either its column or its row is in range
-                        // with no span. The loops below still index both lists.
-                        if ((childConstraint.Column >= 0 && childConstraint.Column < ColumnList.Count && childConstraint.ColSpan <= 1)
-                            || (childConstraint.Row >= 0 && childConstraint.Row < RowList.Count && childConstraint.RowSpan <= 1))
+                        // A child is placed when its column and its row are in range; a span
+                        // that runs past the last lane ends there.
+                        if (childConstraint.Column >= 0 && childConstraint.Column < ColumnList.Count
+                            && childConstraint.Row >= 0 && childConstraint.Row < RowList.Count)
                         {
                             double w = 0.0;
                             // The j == 0 condition makes the loop take at least one lane, even
                             // when the span is 1 or less.
-                            for (int j = 0; j == 0 || j < childConstraint.ColSpan; j++)
+                            for (int j = 0; j == 0 || j < childConstraint.ColSpan && childConstraint.Column + j < ColumnList.Count; j++)
                             {
                                 w += ColumnList[childConstraint.Column + j].DesiredDimension;
                             }
                             double h = 0;
-                            for (int j = 0; j == 0 || j < childConstraint.RowSpan; j++)
+                            for (int j = 0; j == 0 || j < childConstraint.RowSpan && childConstraint.Row + j < RowList.Count; j++)
                             {
                                 h += RowList[childConstraint.Row + j].DesiredDimension;
                             }
