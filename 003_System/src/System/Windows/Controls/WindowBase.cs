@@ -669,7 +669,7 @@ namespace System.Windows.Controls
 			this.Idle(this, new IdleEventArgs(WindowBase.eventLoopCount));
 			WindowBase.eventLoopCount++;
 
-			if (this._invalidated)
+			if (this._invalidated && this._glWindow.Exists)
 			{
 				if (!this._context.IsCurrent)
 				{
