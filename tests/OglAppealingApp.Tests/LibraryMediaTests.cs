@@ -90,69 +90,81 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void BindingExpression_copies_a_source_property_to_a_dependency_property_and_back()
         {
-            Person person = new Person { Name = "Ann" };
-            TextBlock text = new TextBlock();
-            BindingExpression binding = new BindingExpression(text, TextBlock.TextProperty, person, new Binding("{Binding Path=Name, Mode=TwoWay}"));
-            binding.UpdateTarget();
-            Assert.Equal("Ann", text.Text);
-            text.Text = "Bob";
-            binding.UpdateSource();
-            Assert.Equal("Bob", person.Name);
-            Assert.False(binding.HasError);
+            GuiThread.Run(() =>
+            {
+                Person person = new Person { Name = "Ann" };
+                TextBlock text = new TextBlock();
+                BindingExpression binding = new BindingExpression(text, TextBlock.TextProperty, person, new Binding("{Binding Path=Name, Mode=TwoWay}"));
+                binding.UpdateTarget();
+                Assert.Equal("Ann", text.Text);
+                text.Text = "Bob";
+                binding.UpdateSource();
+                Assert.Equal("Bob", person.Name);
+                Assert.False(binding.HasError);
+            });
         }
 
         [Fact]
         public void Binding_reads_mode_trigger_and_a_two_level_path()
         {
-            Binding parsed = new Binding("{Binding Path=Home.City, Mode=OneWayToSource, UpdateSourceTrigger=Explicit}");
-            Assert.Equal(BindingMode.OneWayToSource, parsed.Mode);
-            Assert.Equal(UpdateSourceTrigger.Explicit, parsed.UpdateSourceTrigger);
-            Person person = new Person { Home = new Address { City = "Oslo" } };
-            TextBlock text = new TextBlock();
-            BindingExpression binding = new BindingExpression(text, TextBlock.TextProperty, person, parsed);
-            binding.UpdateTarget();
-            Assert.Equal("Oslo", text.Text);
-            text.Text = "Rome";
-            binding.UpdateSource();
-            Assert.Equal("Rome", person.Home.City);
+            GuiThread.Run(() =>
+            {
+                Binding parsed = new Binding("{Binding Path=Home.City, Mode=OneWayToSource, UpdateSourceTrigger=Explicit}");
+                Assert.Equal(BindingMode.OneWayToSource, parsed.Mode);
+                Assert.Equal(UpdateSourceTrigger.Explicit, parsed.UpdateSourceTrigger);
+                Person person = new Person { Home = new Address { City = "Oslo" } };
+                TextBlock text = new TextBlock();
+                BindingExpression binding = new BindingExpression(text, TextBlock.TextProperty, person, parsed);
+                binding.UpdateTarget();
+                Assert.Equal("Oslo", text.Text);
+                text.Text = "Rome";
+                binding.UpdateSource();
+                Assert.Equal("Rome", person.Home.City);
+            });
         }
 
         [Fact]
         public void BindingExpression_converts_text_to_double_and_brush_and_back()
         {
-            Person person = new Person { Size = "12.5", Colour = "Red" };
-            Button button = new Button();
-            new BindingExpression(button, Button.WidthProperty, person, new Binding("Size")).UpdateTarget();
-            new BindingExpression(button, Control.BackgroundProperty, person, new Binding("Colour")).UpdateTarget();
-            Assert.Equal(12.5, button.Width);
-            Assert.Equal(0xFFFF0000u, Argb(((SolidColorBrush)button.Background).Color));
-            button.Width = 7.25;
-            new BindingExpression(button, Button.WidthProperty, person, new Binding("Size")).UpdateSource();
-            Assert.Equal("7.25", person.Size);
+            GuiThread.Run(() =>
+            {
+                Person person = new Person { Size = "12.5", Colour = "Red" };
+                Button button = new Button();
+                new BindingExpression(button, Button.WidthProperty, person, new Binding("Size")).UpdateTarget();
+                new BindingExpression(button, Control.BackgroundProperty, person, new Binding("Colour")).UpdateTarget();
+                Assert.Equal(12.5, button.Width);
+                Assert.Equal(0xFFFF0000u, Argb(((SolidColorBrush)button.Background).Color));
+                button.Width = 7.25;
+                new BindingExpression(button, Button.WidthProperty, person, new Binding("Size")).UpdateSource();
+                Assert.Equal("7.25", person.Size);
+            });
         }
 
         [Fact]
         public void A_failing_validation_rule_or_conversion_sets_the_error_state()
         {
-            Person person = new Person { Name = "" };
-            TextBlock text = new TextBlock();
-            Binding checkedBinding = new Binding("Name");
-            NotEmpty rule = new NotEmpty();
-            checkedBinding.ValidationRules.Add(rule);
-            BindingExpression binding = new BindingExpression(text, TextBlock.TextProperty, person, checkedBinding);
-            binding.UpdateTarget();
-            Assert.True(binding.HasError);
-            Assert.Same(rule, binding.ValidationError.RuleInError);
-            Assert.Equal("empty", binding.ValidationErrors[0].ErrorContent);
-            person.Name = "Ann";
-            binding.UpdateTarget();
-            Assert.False(binding.HasError);
-            Assert.Null(binding.ValidationErrors);
+            GuiThread.Run(() =>
+            {
+                Person person = new Person { Name = "" };
+                TextBlock text = new TextBlock();
+                Binding checkedBinding = new Binding("Name");
+                NotEmpty rule = new NotEmpty();
+                checkedBinding.ValidationRules.Add(rule);
+                BindingExpression binding = new BindingExpression(text, TextBlock.TextProperty, person, checkedBinding);
+                binding.UpdateTarget();
+                Assert.True(binding.HasError);
+                Assert.Same(rule, binding.ValidationError.RuleInError);
+                Assert.Equal("empty", binding.ValidationErrors[0].ErrorContent);
+                person.Name = "Ann";
+                binding.UpdateTarget();
+                Assert.False(binding.HasError);
+                Assert.Null(binding.ValidationErrors);
 
-            person.Size = "wide";
-            BindingExpression failing = new BindingExpression(new Button(), Button.WidthProperty, person, new Binding("Size"));
-            failing.UpdateTarget();
-            Assert.True(failing.HasError);
+                person.Size = "wide";
+                BindingExpression failing = new BindingExpression(new Button(), Button.WidthProperty, person, new Binding("Size"));
+                failing.UpdateTarget();
+                Assert.True(failing.HasError);
+            });
         }
 
         private static int _staticRuns;
@@ -240,8 +252,8 @@ namespace OglAppealingApp.Tests
             });
             driver.IsBackground = true;
             driver.Start();
-            T result = show(Owner.Value);
-            Owner.Value.GraphicsContext.MakeCurrent(null);
+            T result = GuiThread.Run(() => show(Owner.Value));
+            GuiThread.Run(() => Owner.Value.GraphicsContext.MakeCurrent(null));
             driver.Join();
             if (failure != null)
                 throw new Exception("driving '" + title + "' failed", failure);

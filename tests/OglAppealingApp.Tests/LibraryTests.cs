@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
@@ -59,33 +57,11 @@ namespace OglAppealingApp.Tests
     }
 
     /// <summary>
-    /// The library's own jobs that the demo does not reach, in-process and without a window, on one
-    /// thread that creates and uses the elements, as a program's GUI thread does (the dispatcher
-    /// belongs to the first thread that creates an element).
+    /// The library's own jobs that the demo does not reach, in-process and without a window, on the
+    /// tests' GUI thread.
     /// </summary>
     public class LibraryTests
     {
-        private static readonly BlockingCollection<Action> GuiQueue = StartGuiThread();
-
-        private static BlockingCollection<Action> StartGuiThread()
-        {
-            BlockingCollection<Action> queue = new BlockingCollection<Action>();
-            new Thread(() => { foreach (Action action in queue.GetConsumingEnumerable()) action(); }) { IsBackground = true }.Start();
-            return queue;
-        }
-
-        private static void OnGui(Action test)
-        {
-            Exception error = null;
-            using (ManualResetEventSlim done = new ManualResetEventSlim())
-            {
-                GuiQueue.Add(() => { try { test(); } catch (Exception e) { error = e; } finally { done.Set(); } });
-                done.Wait();
-            }
-            if (error != null)
-                ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
         private static T Element<T>(T element, double width = double.NaN, double height = double.NaN) where T : FrameworkElement
         {
             element.Width = width;
@@ -104,7 +80,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void An_own_dependency_property_is_set_read_cleared_and_re_arranges_its_element()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Grid grid = new Grid();
                 grid.AddColumn("1*");
@@ -132,7 +108,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void Attached_added_owner_and_overridden_properties_resolve_per_type()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 FrameworkElement other = new FrameworkElement();
                 Assert.Equal(1, Gauge.GetWeight(other));
@@ -156,7 +132,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void Dependency_properties_refuse_bad_registrations_and_writes_past_read_only_or_seal()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Assert.Throws<ArgumentNullException>(() => DependencyProperty.Register(" ", typeof(int), typeof(Gauge)));
                 Assert.Throws<ArgumentNullException>(() => DependencyProperty.Register("Other", typeof(int), typeof(Gauge), (PropertyMetadata)null));
@@ -177,7 +153,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void RaiseEvent_reaches_the_handlers_added_to_the_element()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Gauge gauge = new Gauge();
                 List<object> senders = new List<object>();
@@ -190,7 +166,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void A_handled_event_reaches_only_handlers_added_with_handledEventsToo_and_removed_handlers_none()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Gauge gauge = new Gauge();
                 List<string> calls = new List<string>();
@@ -211,7 +187,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void ToggleButton_raises_Checked_Indeterminate_and_Unchecked_as_IsChecked_changes()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 ToggleButton toggle = new ToggleButton();
                 List<string> calls = new List<string>();
@@ -229,7 +205,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void Focus_raises_LostFocus_on_the_old_element_and_GotFocus_on_the_new_one()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Button a = new Button();
                 Button b = new Button();
@@ -249,7 +225,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void An_element_that_is_not_focusable_or_not_enabled_does_not_take_the_focus()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Button disabled = new Button();
                 disabled.IsEnabled = false;
@@ -270,7 +246,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void CaptureMouse_and_ReleaseMouseCapture_set_IsMouseCaptured_and_raise_IsMouseCapturedChanged()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Gauge a = new Gauge();
                 Gauge b = new Gauge();
@@ -295,7 +271,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void A_collapsed_element_leaves_the_layout_and_takes_its_place_again_when_visible()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 StackPanel panel = new StackPanel { Orientation = Orientation.Vertical };
                 FrameworkElement[] items = { Element(new FrameworkElement(), height: 20), Element(new FrameworkElement(), height: 30), Element(new FrameworkElement(), height: 40) };
@@ -319,7 +295,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void IsEnabledChanged_is_raised_once_per_change()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Gauge gauge = new Gauge();
                 List<string> calls = new List<string>();
@@ -336,7 +312,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void A_vertical_StackPanel_stacks_its_children_top_down()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 StackPanel panel = new StackPanel { Orientation = Orientation.Vertical };
                 FrameworkElement a = Element(new FrameworkElement(), 40, 20);
@@ -353,7 +329,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void A_vertical_StackPanel_shares_the_height_left_among_stretching_children_by_their_size()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 StackPanel panel = new StackPanel { Orientation = Orientation.Vertical };
                 FrameworkElement a = new FrameworkElement { MinHeight = 20 };
@@ -369,7 +345,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void A_DockPanel_docks_children_left_right_and_bottom_and_fills_the_rest()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 DockPanel dock = new DockPanel();
                 FrameworkElement left = Element(new FrameworkElement(), width: 30);
@@ -392,7 +368,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void Grid_lane_objects_and_a_column_span_size_and_place_the_cells()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Grid grid = new Grid();
                 grid.ColumnDefinitions.Add(new ColumnDefinition("2*"));
@@ -419,7 +395,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void Grid_leaves_out_a_child_outside_its_lanes_and_cuts_a_span_at_the_last_lane()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Grid grid = new Grid();
                 grid.AddColumn("1*");
@@ -443,7 +419,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void The_demo_grid_splits_600_px_into_1_star_100_px_and_9_star_columns()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 Grid grid = new Grid();
                 grid.AddColumn("1*");
@@ -465,7 +441,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void A_DockPanel_gives_a_top_child_its_height_and_the_last_child_the_rest()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 DockPanel dock = new DockPanel();
                 FrameworkElement top = Element(new FrameworkElement(), height: 24);
@@ -482,7 +458,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void Margins_keep_space_around_a_child_inside_its_slot()
         {
-            OnGui(() =>
+            GuiThread.Run(() =>
             {
                 // The demo's CLOSE button: 80 x 24 with margin 1,1,3,1 at the left of a horizontal bar.
                 StackPanel bar = new StackPanel { Orientation = Orientation.Horizontal };
