@@ -136,13 +136,16 @@ namespace OglAppealingApp.Tests
         [InlineData("", "ab", "Left X", "", "ab")]                   // Ctrl+X cuts nothing without Ctrl
         public void Keys_edit_the_text_at_the_caret(string text, string typed, string keys, string typedAfter, string expected)
         {
-            TextBox box = new TextBox();
-            box.Text = text;
-            Type(box, typed);
-            foreach (string key in keys.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries))
-                box.OnKeyDown(new KeyEventArgs(null, null, 0, (uint)(OpenTK.Input.Key)System.Enum.Parse(typeof(OpenTK.Input.Key), key), new OpenTK.Input.KeyboardState()));
-            Type(box, typedAfter);
-            Assert.Equal(expected, box.Text);
+            GuiThread.Run(() =>
+            {
+                TextBox box = new TextBox();
+                box.Text = text;
+                Type(box, typed);
+                foreach (string key in keys.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries))
+                    box.OnKeyDown(new KeyEventArgs(null, null, 0, (uint)(OpenTK.Input.Key)System.Enum.Parse(typeof(OpenTK.Input.Key), key), new OpenTK.Input.KeyboardState()));
+                Type(box, typedAfter);
+                Assert.Equal(expected, box.Text);
+            });
         }
 
         private static void Type(TextBox box, string text)

@@ -45,7 +45,7 @@ namespace OglAppealingApp.Tests
 #pragma warning disable 618
             Assert.Equal(0xFF0000FFu, Argb(Color.FromName("Blue")));
 #pragma warning restore 618
-            SolidColorBrush brush = System.Windows.Media.Brush.SolidBrushFromColorName("LimeGreen");
+            SolidColorBrush brush = GuiThread.Run(() => System.Windows.Media.Brush.SolidBrushFromColorName("LimeGreen"));
             Assert.Equal(0xFF32CD32u, Argb(brush.Color));
         }
 
