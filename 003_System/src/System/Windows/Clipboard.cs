@@ -61,15 +61,9 @@ namespace System.Windows
             X11Clipboard.TreatClipboardResultDelegate = resultCallback;
 
             IpcWindow ipcWindow = ApplicationBase.Current.IpcWindow;
-            if (ipcWindow == null)
+            if (ipcWindow != null)
             {
-                return;
-            }
-
-            using (new XLock(ipcWindow.Display))
-            {
-                X11lib.XConvertSelection(ipcWindow.Display, ipcWindow.XA_CLIPBOARD, ipcWindow.XA_TARGETS, ipcWindow.OTK_TARGETS_PROP, ipcWindow.Handle, X11lib.CurrentTime);
-                X11lib.XFlush(ipcWindow.Display);
+                RequestData(ipcWindow.XA_TARGETS, ipcWindow.OTK_TARGETS_PROP, X11lib.CurrentTime);
             }
         }
 

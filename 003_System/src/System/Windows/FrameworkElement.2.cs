@@ -369,12 +369,11 @@ namespace System.Windows
             ArrangeDirty = false;
             NeverArranged = false;
 
-            if (RenderSize.Width != oldSize.Width || RenderSize.Height != oldSize.Height ||
-                VisualOffset.X != oldVisualOffset.X || VisualOffset.Y != oldVisualOffset.Y)
+            if (RenderSize != oldSize || VisualOffset.X != oldVisualOffset.X || VisualOffset.Y != oldVisualOffset.Y)
             {
                 InvalidateRender();
             }
-            if (RenderSize.Width != oldSize.Width || RenderSize.Height != oldSize.Height)
+            if (RenderSize != oldSize)
             {
                 OnRenderSizeChanged(new SizeChangedInfo(this, oldSize, RenderSize.Width != oldSize.Width, RenderSize.Height != oldSize.Height));
             }

@@ -22,19 +22,6 @@ namespace System.Windows
         }
 
         /// <summary>
-        /// The native window presenting the root visual; null once disposed.
-        /// </summary>
-        public NativeWindow Window
-        {
-            get { return this._window; }
-        }
-
-        public override Visual RootVisual
-        {
-            get { return this._rootVisual; }
-        }
-
-        /// <summary>
         /// Lets go of the window, the root visual and the hooks; the window itself belongs to the
         /// WindowBase.
         /// </summary>

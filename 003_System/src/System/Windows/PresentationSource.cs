@@ -10,10 +10,5 @@ namespace System.Windows
         protected PresentationSource()
         {
         }
-
-        /// <summary>
-        /// The root of the presented visual tree.
-        /// </summary>
-        public abstract Visual RootVisual { get; }
     }
 }
