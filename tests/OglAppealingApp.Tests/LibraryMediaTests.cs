@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Threading;
 using OpenTK.Helper;
@@ -20,7 +22,8 @@ namespace OglAppealingApp.Tests
 {
     /// <summary>
     /// Library jobs the demo does not reach: colours by text, bindings, the GUI thread dispatcher,
-    /// key conversion, and, on the display, Image and the MessageBox button sets.
+    /// key conversion, and, on the display, Image, a Panel's Background, ToggleButton clicks and the
+    /// MessageBox button sets.
     /// </summary>
     [Collection("Display")]
     public class LibraryMediaTests
@@ -260,20 +263,37 @@ namespace OglAppealingApp.Tests
             return result;
         }
 
-        private class PictureDialog : Dialog
+        /// <summary>A 200 x 100 dialog whose content is a grid of two 100 px cells.</summary>
+        private class TwoCellDialog : Dialog
         {
-            public PictureDialog(Window owner, Bitmap bitmap) : base(owner, 200, 100, "Lib Pictures")
+            public readonly Grid Grid = new Grid();
+
+            public TwoCellDialog(Window owner, string title) : base(owner, 200, 100, title)
             {
-                Grid grid = new Grid();
-                grid.AddColumn("100");
-                grid.AddColumn("100");
-                grid.AddRow("100");
-                Image stock = new Image { Picture = XrwOtk.Properties.Resources.TryGetStockImage("IMAGE_ERROR_48") };
-                Image picture = new Image { Picture = Image.ToTextureRange(bitmap) };
-                grid.AddChild(stock);
-                grid.AddChild(picture);
-                Grid.SetColumn(picture, 1);
-                Content = grid;
+                Grid.AddColumn("100");
+                Grid.AddColumn("100");
+                Grid.AddRow("100");
+                Content = Grid;
+            }
+
+            /// <summary>Called once the dialog, and so its GL context, exists: textures need it.</summary>
+            public TwoCellDialog Place(UIElement left, UIElement right)
+            {
+                Grid.AddChild(left);
+                Grid.AddChild(right);
+                Grid.SetColumn(right, 1);
+                return this;
+            }
+        }
+
+        private static Bitmap Screenshot(string id)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "lib-shot-" + Guid.NewGuid().ToString("N") + ".png");
+            AppProcess.Run("import", "-window " + id + " png:" + file);
+            using (Bitmap taken = new Bitmap(file))
+            {
+                File.Delete(file);
+                return new Bitmap(taken);
             }
         }
 
@@ -289,13 +309,15 @@ namespace OglAppealingApp.Tests
                     g.FillRectangle(Brushes.White, 0, 0, 20, 20);
                 }
                 Bitmap shot = null;
-                ShowModal("Lib Pictures", owner => { new PictureDialog(owner, bitmap).ShowModal(); return 0; }, id =>
+                ShowModal("Lib Pictures", owner =>
                 {
-                    string file = Path.Combine(Path.GetTempPath(), "lib-pictures-" + Guid.NewGuid().ToString("N") + ".png");
-                    AppProcess.Run("import", "-window " + id + " png:" + file);
-                    using (Bitmap taken = new Bitmap(file))
-                        shot = new Bitmap(taken);
-                    File.Delete(file);
+                    new TwoCellDialog(owner, "Lib Pictures").Place(
+                        new Image { Picture = XrwOtk.Properties.Resources.TryGetStockImage("IMAGE_ERROR_48") },
+                        new Image { Picture = Image.ToTextureRange(bitmap) }).ShowModal();
+                    return 0;
+                }, id =>
+                {
+                    shot = Screenshot(id);
                     AppProcess.SendDeleteWindow(id);
                 });
                 using (shot)
@@ -307,6 +329,58 @@ namespace OglAppealingApp.Tests
                 }
                 Assert.Equal(0, bitmap.GetPixel(5, 5).A);
             }
+        }
+
+        [Fact]
+        public void A_Panel_Background_set_in_a_shown_window_is_drawn_at_once()
+        {
+            Bitmap shot = null;
+            ManualResetEventSlim paint = new ManualResetEventSlim();
+            ShowModal("Lib Background", owner =>
+            {
+                // Set on the GUI thread, from the window's own loop, with nothing else to redraw.
+                TwoCellDialog dialog = new TwoCellDialog(owner, "Lib Background");
+                dialog.Idle += (s, e) => { if (paint.IsSet) { paint.Reset(); dialog.Grid.Background = new SolidColorBrush(Colors.Red); } };
+                dialog.ShowModal();
+                return 0;
+            }, id =>
+            {
+                paint.Set();
+                Thread.Sleep(500);
+                shot = Screenshot(id);
+                AppProcess.SendDeleteWindow(id);
+            });
+            using (shot)
+            {
+                Assert.True(AppProcess.Count(shot, new Rectangle(0, 0, 200, 100), c => AppProcess.IsColor(c, 255, 0, 0)) > 19000);
+            }
+        }
+
+        [Fact]
+        public void Clicks_toggle_IsChecked_and_pass_through_indeterminate_with_IsThreeState()
+        {
+            List<string> calls = new List<string>();
+            ShowModal("Lib Toggles", owner =>
+            {
+                ToggleButton two = new ToggleButton();
+                ToggleButton three = new ToggleButton();
+                three.SetValue(ToggleButton.IsThreeStateProperty, true);
+                foreach (ToggleButton toggle in new[] { two, three })
+                {
+                    string name = toggle == two ? "two " : "three ";
+                    toggle.Checked += (s, e) => calls.Add(name + "Checked");
+                    toggle.Unchecked += (s, e) => calls.Add(name + "Unchecked");
+                    toggle.Indeterminate += (s, e) => calls.Add(name + "Indeterminate");
+                }
+                new TwoCellDialog(owner, "Lib Toggles").Place(two, three).ShowModal();
+                return 0;
+            }, id =>
+            {
+                AppProcess.Xdotool("mousemove --window " + id + " 50 50 click --repeat 2 --delay 300 1 mousemove --window " + id + " 150 50 click --repeat 3 --delay 300 1");
+                Thread.Sleep(500);
+                AppProcess.SendDeleteWindow(id);
+            });
+            Assert.Equal(new[] { "two Checked", "two Unchecked", "three Checked", "three Indeterminate", "three Unchecked" }, calls);
         }
 
         [Theory]

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Threading;
 using Xunit;
 
 namespace OglAppealingApp.Tests
@@ -81,7 +82,7 @@ namespace OglAppealingApp.Tests
         }
 
         [Fact]
-        public void Button_1_opens_a_modal_MessageBox_that_OK_closes()
+        public void Button_1_opens_a_modal_MessageBox_that_OK_closes_and_the_main_window_draws_again()
         {
             using (AppProcess app = new AppProcess())
             {
@@ -103,8 +104,13 @@ namespace OglAppealingApp.Tests
                 Assert.DoesNotContain("Button 3 clicked.", app.Output);
                 Assert.True(AppProcess.IsColor(At(app, window, 590, 440), 255, 160, 122));
 
+                // The box hides part of the main window, which draws it again once the box has
+                // closed, though the pointer never comes back over it.
+                Assert.False(AppProcess.IsColor(At(app, window, 590, 200), 255, 160, 122));
                 app.Click(box, 730, 125);
                 Assert.True(app.WaitForWindowGone("OpenTK Message Box"));
+                Thread.Sleep(500);
+                Assert.True(AppProcess.IsColor(At(app, window, 590, 200), 255, 160, 122));
                 app.Click(window, 100, 290);
                 Assert.True(app.WaitForLine("Button 3 clicked."), app.Output);
             }

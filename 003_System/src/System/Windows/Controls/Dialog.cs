@@ -88,6 +88,8 @@ namespace System.Windows.Controls
         {
             // Remove from parent
             _parentWindow.RemoveChild(this);
+            // The parent draws again, so the part the dialog covered does not stay blank.
+            _parentWindow.Invalidatate();
             // Cleared so that the modal loop stops pumping the parent. A second close would fail
             // on the null reference above.
             _parentWindow = null;

@@ -175,6 +175,8 @@ namespace System.Windows.Controls
             }
 
             #endregion
+            // Cleared as Control does, so a later InvalidateRender asks the window to draw again.
+            RenderingDirty = false;
         }
 
         /// <summary>

@@ -20,6 +20,8 @@ namespace System.Windows.Controls.Primitives
 			                                                          new FrameworkPropertyMetadata(typeof(ToggleButton)));
 			IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(Nullable<bool>), typeof(ToggleButton),
 			                                                new FrameworkPropertyMetadata((MS.Internal.KnownBoxes.BooleanBoxes.FalseBox), FrameworkPropertyMetadataOptions.Journal | FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, new PropertyChangedCallback(OnIsCheckedChanged)));
+			IsThreeStateProperty = DependencyProperty.Register("IsThreeState", typeof(bool), typeof(ToggleButton),
+			                                                   new FrameworkPropertyMetadata(MS.Internal.KnownBoxes.BooleanBoxes.FalseBox));
 			CheckedEvent = EventManager.RegisterRoutedEvent("Checked", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ToggleButton));
 			UncheckedEvent = EventManager.RegisterRoutedEvent("Unchecked", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ToggleButton));
 			IndeterminateEvent = EventManager.RegisterRoutedEvent("Indeterminate", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ToggleButton));
@@ -95,6 +97,23 @@ namespace System.Windows.Controls.Primitives
 				t.OnIndeterminate(new RoutedEventArgs(ToggleButton.IndeterminateEvent, d));
 			}
 		}
+		/// <summary>
+		/// A click moves IsChecked false, true, false; or false, true, null, false when IsThreeState
+		/// is set. Click is raised after the change.
+		/// </summary>
+		internal override void OnClick(OpenTK.Input.MouseButtonEventArgs e)
+		{
+			if (IsChecked == true)
+			{
+				IsChecked = (bool) GetValue(IsThreeStateProperty) ? (Nullable<bool>) null : false;
+			} else
+			{
+				// False becomes true, null (indeterminate) becomes false.
+				IsChecked = IsChecked.HasValue;
+			}
+			base.OnClick(e);
+		}
+
 		/// <summary>
 		/// Overrides must call this base method, or the routed event is never raised.
 		/// </summary>
