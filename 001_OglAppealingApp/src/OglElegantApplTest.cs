@@ -35,7 +35,8 @@ class MyApplication : Application
       }
       finally
       {
-         app._window.Dispose();
+         if (app._window != null)
+            app._window.Dispose();
          app._window = null;
       }
       X11.Diagnostics.ConsoleMessageSink.WriteInfo(null, CLASS_NAME + "::Main() Finish.");
