@@ -27,8 +27,8 @@ namespace OpenFW.BaseUtil
           {
             Byte* pixel = (Byte*)pictureData.Scan0 + i;
             // Format32bppArgb stores bytes in memory as blue, green, red, alpha, so byte 0 is
-            // compared with red here.
-            if (pixel[0] == red && pixel[1] == green && pixel[2] == blue)
+            // compared with blue here.
+            if (pixel[0] == blue && pixel[1] == green && pixel[2] == red)
               pixel[3] = 0;
           }
         }
