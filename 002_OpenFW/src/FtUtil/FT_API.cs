@@ -76,7 +76,7 @@ namespace OpenFW.FtUtil
         /// </summary>
         [DllImport(LIB, EntryPoint = "FT_Glyph_To_Bitmap", CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
         public static extern int Glyph_To_Bitmap(
-            out IntPtr glyph,
+            ref IntPtr glyph,
             FT_RENDER_MODES renderMode,
             ref FT_Vector origin,
             FT_Bool destroy);

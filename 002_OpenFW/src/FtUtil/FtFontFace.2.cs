@@ -62,7 +62,7 @@ namespace OpenFW.FtUtil {
 
             // The handle is read and replaced by the bitmap glyph (see FT.Glyph_To_Bitmap).
             FT_Vector origin = new FT_Vector(0, 0);
-            if (FT.Glyph_To_Bitmap(out glyph, FT_RENDER_MODES.FT_RENDER_MODE_NORMAL, ref origin, true) != FT.Err_Ok) {
+            if (FT.Glyph_To_Bitmap(ref glyph, FT_RENDER_MODES.FT_RENDER_MODE_NORMAL, ref origin, true) != FT.Err_Ok) {
                 FT.Done_Glyph(glyph);
                 return;
             }
