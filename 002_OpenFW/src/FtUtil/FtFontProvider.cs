@@ -66,6 +66,8 @@ namespace OpenFW.FtUtil {
 
         private Dictionary<String, List<FtFontFace>> _scanedFonts;
 
+        private HashSet<String> _fullyScannedFolders = new HashSet<String>();
+
         /// <summary>
         /// Folders searched for font files.
         /// </summary>
@@ -93,8 +95,8 @@ namespace OpenFW.FtUtil {
                     continue;
 
                 FtFontFace fontFaceObj = new FtFontFace(fontFolder + fontFilePathName, FtFontFace.Certificate.CREATION_KEY);
-                // Adding the folder key here makes a later GetFamily scan treat this folder as
-                // already scanned.
+                // The face is cached under its folder; a later GetFamily scan still loads the
+                // folder's other fonts.
                 if (!_scanedFonts.ContainsKey(fontFolder))
                     _scanedFonts.Add(fontFolder, new List<FtFontFace>());
                 _scanedFonts[fontFolder].Add(fontFaceObj);
@@ -117,22 +119,29 @@ namespace OpenFW.FtUtil {
             // Initialize/Search font files in all 'fontFolders' spezified
             if (scan) {
                 foreach (string fontFolder in _fontFolders) {
-                    // A folder is scanned only once, the first time it has no key.
-                    if (!_scanedFonts.ContainsKey(fontFolder)) {
-                        _scanedFonts.Add(fontFolder, new List<FtFontFace>());
+                    // A folder is scanned fully only once; faces already loaded from it are kept.
+                    if (!_fullyScannedFolders.Contains(fontFolder)) {
+                        if (!_scanedFonts.ContainsKey(fontFolder))
+                            _scanedFonts.Add(fontFolder, new List<FtFontFace>());
                         foreach (string fontFile in System.IO.Directory.GetFiles(fontFolder)) {
                             if (!String.IsNullOrWhiteSpace(fontFile))
-                                if (fontFile.EndsWith(".ttf") || fontFile.EndsWith(".otf")) {
-                                    // Only lowercase ".ttf" and ".otf" endings are loaded. A
-                                    // constructor exception, for example from a non-scalable font,
-                                    // propagates and leaves the folder's list partly filled.
-                                    FtFontFace fface = new FtFontFace(fontFile, FtFontFace.Certificate.CREATION_KEY);
+                                if ((fontFile.EndsWith(".ttf") || fontFile.EndsWith(".otf")) && !_scanedFonts[fontFolder].Any(ff => ff.FontFilePath == fontFile)) {
+                                    // Only lowercase ".ttf" and ".otf" endings are loaded. A file
+                                    // whose constructor throws, for example a non-scalable font,
+                                    // is skipped.
+                                    FtFontFace fface;
+                                    try {
+                                        fface = new FtFontFace(fontFile, FtFontFace.Certificate.CREATION_KEY);
+                                    } catch (Exception) {
+                                        continue;
+                                    }
 
                                     if (fface != null) {
                                         _scanedFonts[fontFolder].Add(fface);
                                     }
                                 }
                         }
+                        _fullyScannedFolders.Add(fontFolder);
                     }
                 }
             }
