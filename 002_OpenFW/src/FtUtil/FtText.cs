@@ -157,7 +157,7 @@ namespace OpenFW.FtUtil
       {
         // Stored in 26.6 fixed point, 64 units per pixel, rounded to nearest: 10.5 becomes 672 and
         // reads back as 10.5.
-        _startX26Dot6 = (int)(value * 64 + 0.49f);
+        _startX26Dot6 = (int)Math.Floor(value * 64 + 0.49f);
         Invalid = true;
       }
     }
@@ -169,7 +169,7 @@ namespace OpenFW.FtUtil
       }
       set
       {
-        _startY26Dot6 = (int)(value * 64 + 0.49f);
+        _startY26Dot6 = (int)Math.Floor(value * 64 + 0.49f);
         Invalid = true;
       }
     }
