@@ -210,7 +210,7 @@ namespace OpenFW.GlUtil
 		/// </summary>
 		public void PushStrike(FtUtil.GlyphVisualEffects visualEffects, Single startX, Single endX, Single y)
 		{
-			if (_used >= _renderData.Length) throw new OverflowException();
+			if (_used > _renderData.Length) throw new OverflowException();
 			// A line with no positive length is dropped.
 			if (startX >= (endX - 0.0000001f)) return;
 
