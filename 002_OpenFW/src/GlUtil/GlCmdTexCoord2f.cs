@@ -22,7 +22,7 @@ namespace OpenFW.GlUtil
         /// <summary>
         /// Sets the texture coordinate of the following vertex.
         /// </summary>
-        public void Play(bool suppressErrorCheck = false)
+        public void Play(bool suppressErrorCheck = true)
         {
             GL.TexCoord2(_s, _t);
             if (!suppressErrorCheck) Globals.CheckError(typeof(GlCmdTexCoord2f).Name, "Play", "GL.TexCoord2");

@@ -22,7 +22,7 @@ namespace OpenFW.GlUtil
         /// <summary>
         /// Replays the stored point as a vertex, which only counts inside GL.Begin/GL.End.
         /// </summary>
-        public void Play(bool suppressErrorCheck = false)
+        public void Play(bool suppressErrorCheck = true)
         {
             GL.Vertex2(_x, _y);
             if (!suppressErrorCheck) Globals.CheckError(typeof(GlCmdVertex2i).Name, "Play", "GL.Vertex2");

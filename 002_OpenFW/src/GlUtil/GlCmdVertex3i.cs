@@ -24,7 +24,7 @@ namespace OpenFW.GlUtil
         /// <summary>
         /// Replays the stored point as a vertex, which only counts inside GL.Begin/GL.End.
         /// </summary>
-        public void Play(bool suppressErrorCheck = false)
+        public void Play(bool suppressErrorCheck = true)
         {
             GL.Vertex3(_x, _y, _z);
             if (!suppressErrorCheck) Globals.CheckError(typeof(GlCmdVertex3i).Name, "Play", "GL.Vertex3");
