@@ -69,7 +69,10 @@ namespace OpenTK.Helper
             {
                 throw new ArgumentNullException("method");
             }
-            _eventQueue.Add(new DispatcherEvent(priority, method, arg));
+            lock (_eventQueue)
+            {
+                _eventQueue.Add(new DispatcherEvent(priority, method, arg));
+            }
         }
 
         /// <summary>
@@ -79,12 +82,18 @@ namespace OpenTK.Helper
         {
             int numDispatched = 0;
 
-            while (_eventQueue.Count > 0)
+            while (true)
             {
-                DispatcherEvent e = _eventQueue[0];
-                // The entry is removed before it runs, so a call that throws is not retried on the
-                // next pass.
-                _eventQueue.Remove(e);
+                DispatcherEvent e;
+                lock (_eventQueue)
+                {
+                    if (_eventQueue.Count == 0)
+                    { break; }
+                    e = _eventQueue[0];
+                    // The entry is removed before it runs, so a call that throws is not retried on the
+                    // next pass.
+                    _eventQueue.Remove(e);
+                }
 
                 // A delegate with no Target, such as one bound to a static method, is dropped
                 // without running. It does not count toward the limit of three.
@@ -95,11 +104,11 @@ namespace OpenTK.Helper
                 // passed as its one and only parameter, so the target must take exactly one.
                 if (e.Arg == null)
                 {
-                    e.Method.Method.Invoke(e.Method.Target, null);
+                    e.Method.DynamicInvoke(null);
                 }
                 else
                 {
-                    e.Method.Method.Invoke(e.Method.Target, new object[] { e.Arg });
+                    e.Method.DynamicInvoke(new object[] { e.Arg });
                 }
 
                 // Only calls that actually ran count. If the queue holds 5 runnable calls, one
