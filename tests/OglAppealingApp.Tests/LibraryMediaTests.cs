@@ -210,6 +210,7 @@ namespace OglAppealingApp.Tests
         [InlineData(TkKey.Keypad7, WinKey.NumPad7)]
         [InlineData(TkKey.F12, WinKey.F12)]
         [InlineData(TkKey.Left, WinKey.Left)]
+        [InlineData(TkKey.Insert, WinKey.Insert)]
         public void ScanCodeConverter_maps_keys_both_ways(TkKey openTk, WinKey windows)
         {
             Assert.Equal(windows, ScanCodeConverter.ToWindowsKey(openTk));
@@ -219,7 +220,7 @@ namespace OglAppealingApp.Tests
         [Fact]
         public void ScanCodeConverter_gives_None_or_throws_for_unmapped_keys()
         {
-            Assert.Equal(WinKey.None, ScanCodeConverter.ToWindowsKey(TkKey.Insert));
+            Assert.Equal(WinKey.None, ScanCodeConverter.ToWindowsKey(TkKey.Pause));
             Assert.Throws<InvalidCastException>(() => ScanCodeConverter.FromWindowsKey(WinKey.None));
         }
         // Window allows one instance per process: the owner of every dialog here. Its context is

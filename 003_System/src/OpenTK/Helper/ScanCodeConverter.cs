@@ -67,7 +67,8 @@ namespace OpenTK.Helper
             else if (scanCode == OpenTKKey.Home) { return WinKeys.Home; }
             else if (scanCode == OpenTKKey.End) { return WinKeys.End; }
             else if (scanCode == OpenTKKey.CapsLock) { return WinKeys.CapsLock; }
-            else if (scanCode == OpenTKKey.PrintScreen) { return WinKeys.Insert; }
+            else if (scanCode == OpenTKKey.PrintScreen) { return WinKeys.PrintScreen; }
+            else if (scanCode == OpenTKKey.Insert) { return WinKeys.Insert; }
             else if (scanCode == OpenTKKey.NumLock) { return WinKeys.NumLock; }
             else if (scanCode == OpenTKKey.Keypad0) { return WinKeys.NumPad0; }
             else if (scanCode == OpenTKKey.Keypad1) { return WinKeys.NumPad1; }
@@ -145,10 +146,9 @@ namespace OpenTK.Helper
         {
                  // This table mirrors ToWindowsKey entry for entry, except that it has no keypad
                  // Enter line. Return always becomes Enter, because the desktop enum used here has
-                 // no separate keypad Enter value. Insert becomes PrintScreen, the inverse of the
-                 // pairing above. The digit-row keys D0 to D9 become Number0 to Number9. The
-                 // numeric keypad keys, including the Divide, Multiply, Add, Subtract and Decimal
-                 // operators, become the Keypad entries. The Oem punctuation keys become the named
+                 // no separate keypad Enter value. The digit-row keys D0 to D9 become Number0 to
+                 // Number9. The numeric keypad keys, including the Divide, Multiply, Add, Subtract
+                 // and Decimal operators, become the Keypad entries. The Oem punctuation keys become the named
                  // symbols, with OemQuestion as Slash and OemPipe as BackSlash. Every other
                  // desktop key falls through to the final else and throws. This includes media,
                  // browser and Pause keys, as well as Oem keys not listed here. Keep both tables
@@ -201,7 +201,8 @@ namespace OpenTK.Helper
             else if (key == WinKeys.Home) { return OpenTKKey.Home; }
             else if (key == WinKeys.End) { return OpenTKKey.End; }
             else if (key == WinKeys.CapsLock) { return OpenTKKey.CapsLock; }
-            else if (key == WinKeys.Insert) { return OpenTKKey.PrintScreen; }
+            else if (key == WinKeys.PrintScreen) { return OpenTKKey.PrintScreen; }
+            else if (key == WinKeys.Insert) { return OpenTKKey.Insert; }
             else if (key == WinKeys.NumLock) { return OpenTKKey.NumLock; }
             else if (key == WinKeys.NumPad0) { return OpenTKKey.Keypad0; }
             else if (key == WinKeys.NumPad1) { return OpenTKKey.Keypad1; }

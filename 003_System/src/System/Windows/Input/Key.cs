@@ -116,6 +116,7 @@ namespace System.Windows.Input
         OemComma,
         OemPeriod,
         OemQuestion,
-        OemPipe
+        OemPipe,
+        PrintScreen
     }
 }
