@@ -30,8 +30,7 @@ namespace System.Windows.Controls
                     typeof(object),
                     typeof(ContentControl),
                     new FrameworkPropertyMetadata(null,
-                            FrameworkPropertyMetadataOptions.AffectsRender
-                            | FrameworkPropertyMetadataOptions.Inherits)
+                            FrameworkPropertyMetadataOptions.AffectsRender)
                     );
 
         #endregion Public Fields
