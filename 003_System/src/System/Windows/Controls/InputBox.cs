@@ -19,6 +19,11 @@ namespace System.Windows.Controls
 
         private string _default = "";
 
+        /// <summary>
+        /// The text entered when OK is clicked; stays empty otherwise.
+        /// </summary>
+        private string _text = "";
+
         public InputBox(Window parentWindow, int width = 800, int height = 150,
             string title = "OpenTK Input Box", string prompt = "",
             MessageBoxImage icon = MessageBoxImage.Information)
@@ -74,6 +79,7 @@ namespace System.Windows.Controls
             buttonOK.Click += (sender, e) =>
                 {
                     _result = MessageBoxResult.OK;
+                    _text = inputBox.Text;
                     this.Close();
                 };
             var buttonLabelOK = new TextBlock();
@@ -163,6 +169,19 @@ namespace System.Windows.Controls
         {
             var ib = new InputBox(parent, 800, 150, title, prompt, icon);
             ib.ShowModal();
+            return ib._result;
+        }
+
+        /// <summary>
+        /// Like Show, but also gives back the text entered when OK was clicked.
+        /// </summary>
+        public static MessageBoxResult Show(Window parent,
+            string prompt, string title, out string text,
+            MessageBoxImage icon = MessageBoxImage.Information)
+        {
+            var ib = new InputBox(parent, 800, 150, title, prompt, icon);
+            ib.ShowModal();
+            text = ib._text;
             return ib._result;
         }
     }
