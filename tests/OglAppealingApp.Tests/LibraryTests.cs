@@ -323,6 +323,9 @@ namespace OglAppealingApp.Tests
                 panel.Arrange(new Rect(0, 0, 100, 200));
                 AssertPlaced(a, 0, 0, 40, 20);
                 AssertPlaced(b, 0, 20, 100, 30);
+                // The panel asks for the sum of the heights, not twice the tallest.
+                panel.Measure(new Size(100, 200));
+                Assert.Equal(50, panel.DesiredSize.Height);
             });
         }
 

@@ -111,6 +111,7 @@ namespace System.Windows.Controls
                     // a 300-wide panel with children 50, 100 and 50 gives pad 100.
                     var pad = (rs.Width > totalWidth && fillItmCt > 0) ? rs.Width - totalWidth : 0;
                     var fillUnprocessWidth = pad;
+                    var fillPadWidth = pad;
 
                     // ratio is 0, so this offset is always zero and non-stretch content starts at
                     // the left edge.
@@ -143,7 +144,7 @@ namespace System.Windows.Controls
                                 }
                                 else
                                 {
-                                    p = pad * prt.PreferredSize.Width / fillUseWidth;
+                                    p = fillPadWidth * prt.PreferredSize.Width / fillUseWidth;
                                 }
                                 prt.PreferredSize.Width = prt.PreferredSize.Width + p;
 
@@ -174,8 +175,8 @@ namespace System.Windows.Controls
                         var arrangeRect = new Rect(nextPosition, prt.PreferredSize);
 
                         // If a stretching child renders narrower than its slot, the difference is
-                        // added to pad. Later children's shares are computed from the larger pad,
-                        // but the slot position still advances by the full slot width.
+                        // added to pad. Later children's shares are still computed from the
+                        // original pad, and the slot position advances by the full slot width.
                         child.Arrange(arrangeRect);
                         var x = child.RenderSize;
                         if (prt.PreferredSize.Width > x.Width)
@@ -242,6 +243,7 @@ namespace System.Windows.Controls
                     // Leftover height goes to children with VerticalAlignment Stretch.
                     var pad = (rs.Height > totalHeight && fillItmCt > 0) ? rs.Height - totalHeight : 0;
                     var fillUnprocessHeight = pad;
+                    var fillPadHeight = pad;
 
                     if (fillItmCt == 0)
                     {
@@ -271,7 +273,7 @@ namespace System.Windows.Controls
                                 {
                                     // Share proportional to the child's measured height. The last
                                     // stretching child takes the remainder of fillUnprocessHeight.
-                                    p = pad * prt.PreferredSize.Height / fillUseHeight;
+                                    p = fillPadHeight * prt.PreferredSize.Height / fillUseHeight;
                                 }
                                 prt.PreferredSize.Height = prt.PreferredSize.Height + p;
 
@@ -337,9 +339,9 @@ namespace System.Windows.Controls
             {
                 var arrangeData = new System.Collections.Generic.List<ElementData>();
                 var maxSize = new Size(0, 0);
-                // In horizontal mode, children are measured with a negative-infinity constraint,
-                // not availableSize. The vertical branch measures with availableSize.
-                Size constraint = new Size(double.NegativeInfinity, double.NegativeInfinity);
+                // In horizontal mode, children are measured with an unbounded width and the
+                // available height. The vertical branch measures with availableSize.
+                Size constraint = new Size(double.PositiveInfinity, availableSize.Height);
 
                 // 测量出期望时尽量处理最大化 
                 for (var i = 0; i < _uiElementCollection.Count; ++i)
@@ -362,11 +364,11 @@ namespace System.Windows.Controls
                     var prt = arrangeData[i].PreferredSize;
 
                     // This checks the panel's own alignment, not the child's. When the panel
-                    // stretches, every child counts as the widest child. For example, widths 40
-                    // and 100 give a desired width of 200, not 140.
+                    // stretches, every child adds its own width. For example, widths 40
+                    // and 100 give a desired width of 140.
                     if (HorizontalAlignment == HorizontalAlignment.Stretch)
                     {
-                        desiredSize.Width = desiredSize.Width + maxSize.Width;
+                        desiredSize.Width = desiredSize.Width + prt.Width;
                     }
                     else if (prt.Width > 0)
                     {
@@ -416,7 +418,7 @@ namespace System.Windows.Controls
                     var prt = arrangeData[i].PreferredSize;
 
                     // Vertical mode: width is the maximum and height is the sum. When the panel
-                    // stretches vertically, every child counts as the tallest.
+                    // stretches vertically, every child adds its own height.
                     if (HorizontalAlignment == HorizontalAlignment.Stretch)
                     {
                         desiredSize.Width = Math.Max(desiredSize.Width, maxSize.Width);
@@ -428,7 +430,7 @@ namespace System.Windows.Controls
 
                     if (VerticalAlignment == VerticalAlignment.Stretch)
                     {
-                        desiredSize.Height = desiredSize.Height + maxSize.Height;
+                        desiredSize.Height = desiredSize.Height + prt.Height;
                     }
                     else if (prt.Height > 0)
                     {
