@@ -552,6 +552,13 @@ namespace System.Windows.Controls
                                  false);
       // An outline thickness of zero draws the glyphs with no outline.
       ftText.OutlineThickness = 0;
+      // Center and Right move the text by all or half of the width that it leaves free.
+      if((textAlign == TextAlignment.Center) ||
+         (textAlign == TextAlignment.Right))
+      {
+        double freeWidth = System.Math.Max(0.0, block.Width - ftText.MeasureLtR().X);
+        ftText.StartX = (int)(block.Left + ((textAlign == TextAlignment.Center) ? (freeWidth / 2.0) : freeWidth) + 0.49f);
+      }
 
       this._drawingContent.Push(ftText.RenderLtR());
 
