@@ -124,7 +124,7 @@ namespace System.Windows.Controls
             _defaultBorderStyle = new Style(typeof(TextBox), null, new Setter[]
                                             {
                                                 new Setter(Control.BorderThicknessProperty, new Thickness(2.0)),
-                                                new Setter(Control.BorderBrushProperty,     new SolidColorBrush(Color.FromArgb(204, 204, 204, 255)))
+                                                new Setter(Control.BorderBrushProperty,     new SolidColorBrush(Color.FromArgb(255, 204, 204, 204)))
                                             });
 
             // The container holds plain text. Undo is enabled on it before it is handed to the
@@ -371,6 +371,8 @@ namespace System.Windows.Controls
                         clippingContent = ftText.RenderLtR();
 
                         renderedText.Add(new Tuple<TextBoxView.LineRecord, FtText, GlStringToTextureMapping>(formattedLine, ftText, clippingContent));
+
+                        lineDeltaY += formattedLine.Height;
 
                         positions = ftText.Positions;
 
