@@ -237,7 +237,7 @@ namespace System.Windows.Controls
 						// the width of that line (calculated from the positions of the glyphs),
 						// the line height (calculated from the height of the glyphs).
 						// Also record the positions of the glyphs and the index of the starting glyph for this line.
-						_lineMetrics.Add(new LineRecord(beginIndex, (curIndex - 1) - beginIndex, (positions[curIndex - 1].X - positions[beginIndex].X)/64d, OpenFW.FtUtil.FtFontFace.CharacterSizeToLineSize(sizeInPixels), positions));
+						_lineMetrics.Add(new LineRecord(beginIndex, curIndex - beginIndex, (positions[curIndex].X - positions[beginIndex].X)/64d, OpenFW.FtUtil.FtFontFace.CharacterSizeToLineSize(sizeInPixels), positions));
 					}
 					// The next line starts just after the newline, so two newlines in a row
 					// produce a zero-width, zero-height record for the empty line between them.
@@ -282,12 +282,11 @@ namespace System.Windows.Controls
 			
 			// Load the size of the text into the output parameter
 			Size ret = new Size(0.0, 0.0);
-			// The desired size is the widest line by the tallest line, not the sum of line
-			// heights, so several stacked lines report the height of a single line.
+			// The desired size is the widest line by the sum of line heights.
 			foreach (LineRecord cachedLine in _lineMetrics)
 			{
 				ret.Width = Math.Max(ret.Width, cachedLine.Width);
-				ret.Height = Math.Max(ret.Height, cachedLine.Height);
+				ret.Height = ret.Height + cachedLine.Height;
 			}
 
 			return ret;
@@ -348,7 +347,7 @@ namespace System.Windows.Controls
 			for (int index = firstLine; index <= lastLine; index++)
 			{
 				// Load the next visible line
-				cachedLine = GetFormattedLine(firstLine, out lineProperties);
+				cachedLine = GetFormattedLine(index, out lineProperties);
 				if (cachedLine == null)
 				{
 					continue;
@@ -395,8 +394,8 @@ namespace System.Windows.Controls
 
 			// Extract the birth position of the text
 			int birthPosition;
-			// The search runs over the glyph positions of the whole text, because every LineRecord
-			// shares the same positions array, so hitPos is an offset into the full text.
+			// The search runs over this line's glyph positions within the positions array that
+			// every LineRecord shares, so hitPos is an offset into the full text.
 			int hitPos = lineRecord.GetTextPositionFromDistance(x, out birthPosition);
 
 			// Determine what direction to iterate over the glyph positions
@@ -636,19 +635,19 @@ namespace System.Windows.Controls
 				maxIndex = GlyphPositions26Dot6.Length - 1;
 
 				// Execute a linear search in a O(N) seconds to locate the closest glyph position
-				for (int index = 0; index < GlyphPositions26Dot6.Length; index++)
+				for (int index = GlyphStartIndex; index <= GlyphStartIndex + GlyphCount; index++)
 				{
 					// This returns the glyph before the first position at or beyond x. For
 					// example, with pixel positions 0, 10 and 20 and x = 15, the loop stops at
-					// index 2 and returns 1. An x of 0 or less returns 0.
-					if (((double)GlyphPositions26Dot6[index].X/64.0) >= x)
+					// index 2 and returns 1. An x of 0 or less returns the line's start.
+					if (((double)(GlyphPositions26Dot6[index].X - GlyphPositions26Dot6[GlyphStartIndex].X)/64.0) >= x)
 					{
-						return Math.Max(0, index - 1);
+						return Math.Max(GlyphStartIndex, index - 1);
 					}
 				}
 
 				// Return the last position as the closest hit
-				return GlyphPositions26Dot6.Length - 1;
+				return GlyphStartIndex + GlyphCount;
 			}
 		}
 	}
