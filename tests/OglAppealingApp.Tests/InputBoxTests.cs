@@ -58,6 +58,15 @@ namespace OglAppealingApp.Tests
                 Assert.Equal("x=from xclip", XclipOut());
                 AppProcess.Xdotool("type y");
                 Assert.Equal("y", CopyAll());
+                // Text beyond ASCII is served whole as STRING too: "ü", pasted over the selected
+                // "y", is one character but two bytes.
+                AppProcess.Run("sh", "-c \"printf '\\303\\274' | xclip -i -selection clipboard >/dev/null 2>&1\"");
+                Held("ctrl", "v");
+                Thread.Sleep(1000);
+                Keys("Home");
+                Held("shift", "End");
+                Held("ctrl", "x");
+                Assert.Equal("2", AppProcess.Run("sh", "-c \"timeout 5 xclip -o -selection clipboard -t STRING | wc -c\"").Trim());
 
                 app.Click(box, 732, 125);
                 Assert.True(app.WaitForWindowGone(BoxTitle), app.Output);

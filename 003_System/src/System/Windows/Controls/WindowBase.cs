@@ -84,7 +84,7 @@ namespace System.Windows.Controls
 			{
 				graphicsMode = GraphicsMode.Default;
 			}
-			this._glWindow = new NativeWindow(width, height, title, GameWindowFlags.Default, GraphicsMode.Default, DisplayDevice.Default);
+			this._glWindow = new NativeWindow(width, height, title, GameWindowFlags.Default, graphicsMode, DisplayDevice.Default);
 			// The X11 display, screen and root handle are read from the native window info right
 			// after creation. The property getters below throw while these hold their empty
 			// values.
@@ -146,6 +146,11 @@ namespace System.Windows.Controls
 			this._glWindow.Closed -= this.HandleClosed;
 			this._glWindow.WindowStateChanged -= this.HandleWindowStateChanged;
 			Idle -= this.HandleIdleTasks;
+			if (this._context != null)
+			{
+				this._context.Dispose();
+				this._context = null;
+			}
 			if (this._glWindow.Exists)
 			{
 				this._glWindow.Close();
@@ -155,6 +160,7 @@ namespace System.Windows.Controls
 			this._sourceWindow.Dispose();
 			this._sourceWindow = null;
 			VisualTreeHelper.RemoveRootVisual(this);
+			this._glWindow.Dispose();
 			this._glWindow = null;
 			this._disposed = true;
 		}
@@ -466,7 +472,9 @@ namespace System.Windows.Controls
 					X11.Diagnostics.ConsoleMessageSink.WriteInfo( null, this.GetType().Name + "::ProcessMessage () Provide requested format '{0}', that is acquired by a 'SelectionRequest' event.", "STRING");
 
 					String text = Clipboard.ClipboardbufferText;
-					IntPtr clipboardBuffer = Marshal.StringToHGlobalAuto(text);
+					Byte[] textBytes = Encoding.UTF8.GetBytes( text );
+					IntPtr clipboardBuffer = Marshal.AllocHGlobal( Marshal.SizeOf( typeof(byte) ) * textBytes.Length );
+					Marshal.Copy(textBytes, 0, clipboardBuffer, textBytes.Length);
 					X11lib.XChangeProperty(
 						clientRequest.display, 
 						clientRequest.requestor, 
@@ -475,7 +483,7 @@ namespace System.Windows.Controls
 						(TInt) 8, 
 						(TInt) 0, 
 						clipboardBuffer, 
-						(TInt) text.Length
+						(TInt) textBytes.Length
 					);
 					Marshal.FreeHGlobal(clipboardBuffer);
 				}
@@ -485,6 +493,7 @@ namespace System.Windows.Controls
 					// anything else through the unhandled pool
 					IntPtr ptrName = X11lib.XGetAtomName(clientRequest.display, (IntPtr) clientRequest.target);
 					String targetname = Marshal.PtrToStringAuto( ptrName );
+					X11lib.XFree(ptrName);
 					X11.Diagnostics.ConsoleMessageSink.WriteWarning( null, this.GetType().Name + "::ProcessMessage () Unhandled requested format '{0}', that is acquired by a 'SelectionRequest' event.", targetname);
 				}
 
