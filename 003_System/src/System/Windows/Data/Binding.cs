@@ -434,7 +434,7 @@ namespace System.Windows.Data
                         Object parameter = null;
                         CultureInfo cultureInfo = CultureInfo.CurrentCulture;
 
-                        Object value_object = this.ConvertBack(value_from_target, sourceData.PropertyType, parameter, cultureInfo);
+                        Object value_object = (this._parentBinding.SourcePropertyAccessorName == null ? this.ConvertBack(value_from_target, sourceData.PropertyType, parameter, cultureInfo) : value_from_target);
                         // Without an accessor the converted value goes into the source property
                         // itself; with one it goes into that property of the child object, and
                         // only when the child exists.
@@ -450,7 +450,7 @@ namespace System.Windows.Data
                                 PropertyInfo accessor = childObject.GetType().GetProperty(this._parentBinding.SourcePropertyAccessorName);
                                 if (accessor != null)
                                 {
-                                    accessor.SetValue(childObject, value_object, null);
+                                    accessor.SetValue(childObject, this.ConvertBack(value_object, accessor.PropertyType, parameter, cultureInfo), null);
                                 }
                             }
                         }
@@ -467,7 +467,7 @@ namespace System.Windows.Data
                     targetName = " (Name='" + pinfo_name.GetValue(this._target, null) + "')";
                 }
                 String innerDetails = (ex.InnerException != null ? ex.InnerException.Message + "\n" + ex.InnerException.StackTrace : "");
-                Console.WriteLine("ERROR: System.Windows.Data." + this.GetType().Name + "::UpdateSource() " + ex.Message + " BindingExpression: Path=" + this._parentBinding.SourcePropertyName + "; DataIten='" + this._bindingSource.GetType().Name + "' (HashCode=" + this._bindingSource.GetHashCode() + ");  target element is '" + this._target.GetType().Name + targetName + "'; target property is '" + this._targetProperty.Name + "' (type " + this._targetProperty.PropertyType + ")  " + innerDetails);
+                Console.WriteLine("ERROR: System.Windows.Data." + this.GetType().Name + "::UpdateSource() " + ex.Message + " BindingExpression: Path=" + this._parentBinding.SourcePropertyName + "; DataIten='" + (this._bindingSource != null ? this._bindingSource.GetType().Name + "' (HashCode=" + this._bindingSource.GetHashCode() + ")" : "null'") + ";  target element is '" + this._target.GetType().Name + targetName + "'; target property is '" + this._targetProperty.Name + "' (type " + this._targetProperty.PropertyType + ")  " + innerDetails);
             }
         }
 
@@ -549,7 +549,7 @@ namespace System.Windows.Data
                     targetName = " (Name='" + pinfo_name.GetValue(this._target, null) + "')";
                 }
                 String innerDetails = (ex.InnerException != null ? ex.InnerException.Message + "\n" + ex.InnerException.StackTrace : "");
-                Console.WriteLine("ERROR: System.Windows.Data." + this.GetType().Name + "::UpdateSource() " + ex.Message + " BindingExpression: Path=" + this._parentBinding.SourcePropertyName + "; DataIten='" + this._bindingSource.GetType().Name + "' (HashCode=" + this._bindingSource.GetHashCode() + ");  target element is '" + this._target.GetType().Name + targetName + "'; target property is '" + this._targetProperty.Name + "' (type " + this._targetProperty.PropertyType + ")  " + innerDetails);
+                Console.WriteLine("ERROR: System.Windows.Data." + this.GetType().Name + "::UpdateTarget() " + ex.Message + " BindingExpression: Path=" + this._parentBinding.SourcePropertyName + "; DataIten='" + (this._bindingSource != null ? this._bindingSource.GetType().Name + "' (HashCode=" + this._bindingSource.GetHashCode() + ")" : "null'") + ";  target element is '" + this._target.GetType().Name + targetName + "'; target property is '" + this._targetProperty.Name + "' (type " + this._targetProperty.PropertyType + ")  " + innerDetails);
             }
         }
     }
