@@ -107,9 +107,8 @@ namespace System.Windows
                     _instanceProperties.Remove(dp.Name);
                 }
 
-                // NewValue is reported as UnsetValue, not as the default that GetValue now
-                // returns.
-                DependencyPropertyChangedEventArgs args = new DependencyPropertyChangedEventArgs(dp, oldValue, DependencyProperty.UnsetValue);
+                // NewValue is reported as the effective value that GetValue now returns.
+                DependencyPropertyChangedEventArgs args = new DependencyPropertyChangedEventArgs(dp, oldValue, GetBaseValue(dp, out source, out hasModifiers));
 
                 // Type-specific override callbacks win over the default callback, and only one of
                 // the two runs.
@@ -257,6 +256,10 @@ namespace System.Windows
         /// </summary>
         private void SetValueChecked(DependencyProperty dp, object value)
         {
+            if (IsSealed) {
+                throw new InvalidOperationException("A set operation on a read-only dependency object is not allowed.");
+            }
+
             FrameworkPropertyMetadata metadata = dp.DefaultMetadata as FrameworkPropertyMetadata;
             if (metadata != null)
             {
@@ -434,7 +437,7 @@ namespace System.Windows
         }
 
         /// <summary>
-        /// Sealing blocks ClearValue only; SetValue does not check IsSealed.
+        /// Sealing blocks both ClearValue and SetValue.
         /// </summary>
         public virtual void Seal()
         {
