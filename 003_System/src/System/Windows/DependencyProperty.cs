@@ -69,8 +69,8 @@ namespace System.Windows
         private class OwnertypeDepPropDictionary : Dictionary<string, DependencyProperty> { }
 
         /// <summary>
-        /// Global registry keyed by owner type, then by name. Register and RegisterAttached write
-        /// to it without taking the Synchronized lock.
+        /// Global registry keyed by owner type, then by name. Every access takes the Synchronized
+        /// lock.
         /// </summary>
         private static GlobalDepPropDictionary _typeProperties = new GlobalDepPropDictionary();
 
@@ -258,9 +258,12 @@ namespace System.Windows
 
                 if (ownertypeDepPropDictionary != null)
                 {
-                    // This Add runs outside the lock, unlike the insertion of a new owner
+                    // This Add runs under the lock, like the insertion of a new owner
                     // dictionary.
-                    ownertypeDepPropDictionary.Add(Name, this);
+                    lock (Synchronized)
+                    {
+                        ownertypeDepPropDictionary.Add(Name, this);
+                    }
                 }
                 else
                 {
@@ -316,48 +319,51 @@ namespace System.Windows
             OwnertypeDepPropDictionary ownertypeDepPropDictionary = null;
             // A duplicate registration returns the existing property and discards the new metadata
             // and callback.
-            if (_typeProperties.ContainsKey(ownerType))
+            lock (Synchronized)
             {
-                ownertypeDepPropDictionary = _typeProperties[ownerType];
-                if (ownertypeDepPropDictionary.ContainsKey(name))
+                if (_typeProperties.ContainsKey(ownerType))
                 {
-                    ConsoleMessageSink.WriteInfo(null, "DependencyProperty::Register (): Dependency property '" + name + "' for type '" + ownerType.Name + "' already registered.");
-                    return ownertypeDepPropDictionary[name];
+                    ownertypeDepPropDictionary = _typeProperties[ownerType];
+                    if (ownertypeDepPropDictionary.ContainsKey(name))
+                    {
+                        ConsoleMessageSink.WriteInfo(null, "DependencyProperty::Register (): Dependency property '" + name + "' for type '" + ownerType.Name + "' already registered.");
+                        return ownertypeDepPropDictionary[name];
+                    }
                 }
-            }
 
-            // Initialize a default value for types which are not nullable.
-            if (typeMetadata.DefaultValue == UnsetValue)
-            {
-                if (propertyType.IsValueType)
+                // Initialize a default value for types which are not nullable.
+                if (typeMetadata.DefaultValue == UnsetValue)
                 {
-                    typeMetadata.DefaultValue = Activator.CreateInstance(propertyType);
+                    if (propertyType.IsValueType)
+                    {
+                        typeMetadata.DefaultValue = Activator.CreateInstance(propertyType);
+                    }
+                    else
+                    {
+                        typeMetadata.DefaultValue = null;
+                    }
+                }
+
+                // Register dependency property.
+                DependencyProperty dependencyProperty = new DependencyProperty();
+                dependencyProperty._name = name;
+                dependencyProperty._propertyType = propertyType;
+                dependencyProperty._ownerType = ownerType;
+                dependencyProperty._typeMetadata = typeMetadata;
+                dependencyProperty._validateValueCallback = validateValueCallback;
+
+                if (ownertypeDepPropDictionary != null)
+                {
+                    ownertypeDepPropDictionary.Add(name, dependencyProperty);
                 }
                 else
                 {
-                    typeMetadata.DefaultValue = null;
+                    ownertypeDepPropDictionary = new OwnertypeDepPropDictionary();
+                    _typeProperties.Add(ownerType, ownertypeDepPropDictionary);
+                    ownertypeDepPropDictionary.Add(name, dependencyProperty);
                 }
+                return dependencyProperty;
             }
-
-            // Register dependency property.
-            DependencyProperty dependencyProperty = new DependencyProperty();
-            dependencyProperty._name = name;
-            dependencyProperty._propertyType = propertyType;
-            dependencyProperty._ownerType = ownerType;
-            dependencyProperty._typeMetadata = typeMetadata;
-            dependencyProperty._validateValueCallback = validateValueCallback;
-
-            if (ownertypeDepPropDictionary != null)
-            {
-                ownertypeDepPropDictionary.Add(name, dependencyProperty);
-            }
-            else
-            {
-                ownertypeDepPropDictionary = new OwnertypeDepPropDictionary();
-                _typeProperties.Add(ownerType, ownertypeDepPropDictionary);
-                ownertypeDepPropDictionary.Add(name, dependencyProperty);
-            }
-            return dependencyProperty;
         }
 
         /// <summary>
@@ -392,48 +398,51 @@ namespace System.Windows
 
             // Does such a dependency property for the owner type already exist?
             OwnertypeDepPropDictionary ownertypeDepPropDictionary = null;
-            if (_typeProperties.ContainsKey(ownerType))
+            lock (Synchronized)
             {
-                ownertypeDepPropDictionary = _typeProperties[ownerType];
-                if (ownertypeDepPropDictionary.ContainsKey(name))
+                if (_typeProperties.ContainsKey(ownerType))
                 {
-                    ConsoleMessageSink.WriteInfo(null, "DependencyProperty::Register (): Dependency property '" + name + "' for type '" + ownerType.Name + "' already registered.");
-                    return ownertypeDepPropDictionary[name];
+                    ownertypeDepPropDictionary = _typeProperties[ownerType];
+                    if (ownertypeDepPropDictionary.ContainsKey(name))
+                    {
+                        ConsoleMessageSink.WriteInfo(null, "DependencyProperty::Register (): Dependency property '" + name + "' for type '" + ownerType.Name + "' already registered.");
+                        return ownertypeDepPropDictionary[name];
+                    }
                 }
-            }
 
-            // Initialize a default value for types which are not nullable.
-            if (typeMetadata.DefaultValue == UnsetValue)
-            {
-                if (propertyType.IsValueType)
+                // Initialize a default value for types which are not nullable.
+                if (typeMetadata.DefaultValue == UnsetValue)
                 {
-                    typeMetadata.DefaultValue = Activator.CreateInstance(propertyType);
+                    if (propertyType.IsValueType)
+                    {
+                        typeMetadata.DefaultValue = Activator.CreateInstance(propertyType);
+                    }
+                    else
+                    {
+                        typeMetadata.DefaultValue = null;
+                    }
+                }
+
+                // Register dependency property.
+                DependencyProperty dependencyProperty = new DependencyProperty();
+                dependencyProperty._name = name;
+                dependencyProperty._propertyType = propertyType;
+                dependencyProperty._ownerType = ownerType;
+                dependencyProperty._typeMetadata = typeMetadata;
+                dependencyProperty._validateValueCallback = validateValueCallback;
+
+                if (ownertypeDepPropDictionary != null)
+                {
+                    ownertypeDepPropDictionary.Add(name, dependencyProperty);
                 }
                 else
                 {
-                    typeMetadata.DefaultValue = null;
+                    ownertypeDepPropDictionary = new OwnertypeDepPropDictionary();
+                    _typeProperties.Add(ownerType, ownertypeDepPropDictionary);
+                    ownertypeDepPropDictionary.Add(name, dependencyProperty);
                 }
+                return dependencyProperty;
             }
-
-            // Register dependency property.
-            DependencyProperty dependencyProperty = new DependencyProperty();
-            dependencyProperty._name = name;
-            dependencyProperty._propertyType = propertyType;
-            dependencyProperty._ownerType = ownerType;
-            dependencyProperty._typeMetadata = typeMetadata;
-            dependencyProperty._validateValueCallback = validateValueCallback;
-
-            if (ownertypeDepPropDictionary != null)
-            {
-                ownertypeDepPropDictionary.Add(name, dependencyProperty);
-            }
-            else
-            {
-                ownertypeDepPropDictionary = new OwnertypeDepPropDictionary();
-                _typeProperties.Add(ownerType, ownertypeDepPropDictionary);
-                ownertypeDepPropDictionary.Add(name, dependencyProperty);
-            }
-            return dependencyProperty;
         }
 
         /// <summary>
@@ -490,14 +499,7 @@ namespace System.Windows
             // fields and does not clear them.
             if (typeMetadata.DefaultValue == UnsetValue)
             {
-                if (_propertyType.IsValueType)
-                {
-                    typeMetadata.DefaultValue = Activator.CreateInstance(_propertyType);
-                }
-                else
-                {
-                    typeMetadata.DefaultValue = null;
-                }
+                typeMetadata.DefaultValue = _typeMetadata.DefaultValue;
             }
 
             if (typeMetadata.PropertyChangedCallback == null)
