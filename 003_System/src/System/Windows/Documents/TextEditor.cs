@@ -259,6 +259,8 @@ namespace System.Windows.Documents
                 int anchor = _selection.AnchorPosition.GetSymbolOffset();
                 int moving = _selection.MovingPosition.GetSymbolOffset();
                 int count = -(moving - anchor);
+                if (e.KeyboardDevice == null)
+                    return;
                 if (!e.KeyboardDevice.IsKeyDown(Key.LeftCtrl) && !e.KeyboardDevice.IsKeyDown(Key.RightCtrl))
                     return;
                 // Reset so that a deletion from an earlier key press is never merged with this
