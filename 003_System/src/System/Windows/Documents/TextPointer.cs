@@ -41,6 +41,7 @@ namespace System.Windows.Documents
             // Both generation counters are read from the container when the pointer is created.
             _tree = textContainer;
             _node = node;
+            _gravity = gravity;
             _charOffset = charOffset;
             _generation = textContainer.PositionGeneration;
             _layoutGeneration = textContainer.LayoutGeneration;
