@@ -94,8 +94,8 @@ namespace System.Windows.Documents
     public override void UndoCore()
     {
       TextPointer pointer = this.TextContainer.TextSelection.MovingPosition.Clone() as TextPointer;
-      pointer.MoveByOffset(this.AnchorIndex - pointer.GetSymbolOffset() - _content.Length);
-      this.TextContainer.DeleteContentInternal(this.AnchorIndex - pointer.GetSymbolOffset(), this.AnchorIndex);
+      pointer.MoveByOffset(this.AnchorIndex - pointer.GetSymbolOffset());
+      this.TextContainer.DeleteContentInternal(pointer.GetSymbolOffset(), this.AnchorIndex + _content.Length);
 
       // Only the moving end moves back by the removed length. The anchor is left as it is.
       this.TextContainer.TextSelection.BeginChange();
