@@ -139,9 +139,10 @@ namespace System.Windows.Input
         public void InvokePreNotifyInput(object sender, NotifyInputEventArgs e)
         {
             // A null argument is ignored and no handler runs.
-            if (null != e)
+            NotifyInputEventHandler handler = _preNotifyInput;
+            if (null != e && null != handler)
             {
-                _preNotifyInput(sender, e);
+                handler(sender, e);
             }
         }
 
