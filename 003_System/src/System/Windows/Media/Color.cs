@@ -616,10 +616,10 @@ namespace System.Windows.Media
 		/// </summary>
 		public override int GetHashCode ()
 		{
-			return (this._color.A.GetHashCode () ^
-			        this._color.R.GetHashCode () ^
-			        this._color.G.GetHashCode () ^
-			        this._color.B.GetHashCode ());
+			return ((this.A << 24) |
+			        (this.R << 16) |
+			        (this.G << 8) |
+			        this.B);
 		}
 
 		/// <summary>
