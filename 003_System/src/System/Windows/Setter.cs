@@ -73,6 +73,7 @@ namespace System.Windows
             }
             set
             {
+                CheckSealed();
                 _targetName = value;
             }
         }
@@ -89,6 +90,7 @@ namespace System.Windows
             }
             set
             {
+                CheckSealed();
                 _value = value;
             }
         }
