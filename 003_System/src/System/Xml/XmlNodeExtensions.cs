@@ -12,7 +12,7 @@ namespace System.Xml
 		/// </summary>
 		public static string AttributeValue(this XmlNode copyOnValueTypes, string name, string fallbackValue)
 		{
-			if (copyOnValueTypes == null)
+			if (copyOnValueTypes == null || copyOnValueTypes.Attributes == null)
 				return fallbackValue;
 			// Matches the qualified attribute name, so a prefixed attribute needs its prefix here.
 			return copyOnValueTypes.Attributes[name] != null ? copyOnValueTypes.Attributes[name].Value : fallbackValue;
