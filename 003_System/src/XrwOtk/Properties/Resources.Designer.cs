@@ -141,7 +141,7 @@ namespace XrwOtk.Properties {
                 bmpImage.Dispose();
                 bmpImage = null;
                 curOffX += 24 + imageSpacing;
-                if (curOffX >= bitmapWidth) {
+                if (curOffX + 24 > bitmapWidth) {
                     curOffX = imageSpacing;
                     curOffY += 24 + imageSpacing;
                 }
@@ -166,7 +166,7 @@ namespace XrwOtk.Properties {
                 curOffX += 32 + imageSpacing * 2;
                 if (curOffX >= bitmapWidth) {
                     curOffX = imageSpacing;
-                    curOffY += 32 + imageSpacing + imageSpacing / 2;
+                    curOffY += 32 + imageSpacing;
                 }
             }
 
@@ -197,7 +197,13 @@ namespace XrwOtk.Properties {
             OpenFW.BaseUtil.BitmapEx.MakeColorTransparent32bppArgb(bitmapData, 255, 255, 255);
             _stockImagesTexture.CreateAndBindPhysicalTexture(bitmapData.Scan0);
             bitmap.UnlockBits(bitmapData);
-            bitmap.Save("./textureBmp.bmp");
+#if DEBUG
+            try {
+                bitmap.Save("./textureBmp.bmp");
+            }
+            catch (System.Exception) {
+            }
+#endif
             bitmap.Dispose();
             bitmap = null;
         }
