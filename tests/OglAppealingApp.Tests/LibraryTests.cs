@@ -75,7 +75,7 @@ namespace OglAppealingApp.Tests
                 new[] { element.VisualOffset.X, element.VisualOffset.Y, element.RenderSize.Width, element.RenderSize.Height });
         }
 
-        // ---- Own dependency properties (J16, J17) ----
+        // ---- Own dependency properties ----
 
         [Fact]
         public void An_own_dependency_property_is_set_read_cleared_and_re_arranges_its_element()
@@ -148,7 +148,7 @@ namespace OglAppealingApp.Tests
             });
         }
 
-        // ---- Routed events and focus (J32, J43) ----
+        // ---- Routed events and focus ----
 
         [Fact]
         public void RaiseEvent_reaches_the_handlers_added_to_the_element()
@@ -241,7 +241,7 @@ namespace OglAppealingApp.Tests
             });
         }
 
-        // ---- Mouse capture (J44) ----
+        // ---- Mouse capture ----
 
         [Fact]
         public void CaptureMouse_and_ReleaseMouseCapture_set_IsMouseCaptured_and_raise_IsMouseCapturedChanged()
@@ -266,7 +266,7 @@ namespace OglAppealingApp.Tests
             });
         }
 
-        // ---- Visibility and IsEnabled (J45) ----
+        // ---- Visibility and IsEnabled ----
 
         [Fact]
         public void A_collapsed_element_leaves_the_layout_and_takes_its_place_again_when_visible()
@@ -307,7 +307,7 @@ namespace OglAppealingApp.Tests
             });
         }
 
-        // ---- Layout beyond the demo (J25-J28) ----
+        // ---- Layout beyond the demo ----
 
         [Fact]
         public void A_vertical_StackPanel_stacks_its_children_top_down()
@@ -484,7 +484,7 @@ namespace OglAppealingApp.Tests
             });
         }
 
-        // ---- TemplateContent (J24) ----
+        // ---- TemplateContent ----
 
         [Fact]
         public void TemplateContent_turns_xml_text_into_its_node_tree()
