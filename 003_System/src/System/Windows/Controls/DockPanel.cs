@@ -85,14 +85,14 @@ namespace System.Windows.Controls
         protected override Size ArrangeOverride(Size arrangeSize)
         {
             // Lock in a reasonable default for a child's dock property.
-            bool zLockDefault = true;
+            bool lastChildFill = true;
             // Create an array of existing dock styles by analyzing the children's dock dependency properties.
             // i.e. DockStyle.Top | DockStyle.Left | DockStyle.Fill
-            List<DockStyle> zStyles = new List<DockStyle>();
+            List<DockStyle> dockSideOrder = new List<DockStyle>();
 
             #region --- Parse Dock Styles ---
             // Startup problem countdown.
-            int zCount = 0;
+            int defaultedChildCount = 0;
 
             // Grab the desired sizes as they are calculated.
             double topHeight = 0;
@@ -146,7 +146,7 @@ namespace System.Windows.Controls
                 }
             }
 
-            // Each child is measured against the whole arrangeSize. zStyles records the order in
+            // Each child is measured against the whole arrangeSize. dockSideOrder records the order in
             // which each side first appears, and that order later decides which sides get
             // shortened.
             for (int x = 0; x < _uiElementCollection.Count; x++)
@@ -161,16 +161,16 @@ namespace System.Windows.Controls
                     if (dock == null)
                     {
                         // The element is not the last one in the array...
-                        if (x != _uiElementCollection.Count - 1 || !zLockDefault)
+                        if (x != _uiElementCollection.Count - 1 || !lastChildFill)
                         {
                             #region --- Debug ---
                             // Set the child element to the default dock style.
                             SetDock(element, DockStyle.Left);
                             dock = DockStyle.Left;
                             // Notify on the first three occurances.
-                            zCount++;
+                            defaultedChildCount++;
                             // On 4th occurance, notify about more children without constraints.
-                            if (zCount < 4)
+                            if (defaultedChildCount < 4)
                             {
                                 // Only the first three defaulted children log a warning each. The
                                 // fourth logs one summary line, and any after that log nothing.
@@ -178,7 +178,7 @@ namespace System.Windows.Controls
                                     "{0}::CalculateChildLayout () Child [{1}] ({2}) without constraints! Assume: DockStyle.Left.",
                                     GetType().Name, x, _uiElementCollection[x].GetType().ToString()));
                             }
-                            else if (zCount == 4)
+                            else if (defaultedChildCount == 4)
                             {
                                 X11.Diagnostics.ConsoleMessageSink.WriteWarning(null, String.Format(
                                     "{0}::CalculateChildLayout () More children without constraints...!",
@@ -189,7 +189,7 @@ namespace System.Windows.Controls
                     }
 
                     // All elements except the last should be locked to the same dock style, when DockPanel.LastChildFill is true (default).
-                    if (x == _uiElementCollection.Count - 1 && zLockDefault)
+                    if (x == _uiElementCollection.Count - 1 && lastChildFill)
                     {
                         // The last child becomes Fill even if it asked for a side. Its measured
                         // size is added to no side sum.
@@ -212,27 +212,27 @@ namespace System.Windows.Controls
                     if (dock.Value == DockStyle.Top)
                     {
                         // Add 'Top' to the style array once.
-                        if (!zStyles.Contains(DockStyle.Top)) zStyles.Add(DockStyle.Top);
+                        if (!dockSideOrder.Contains(DockStyle.Top)) dockSideOrder.Add(DockStyle.Top);
                         // Increment height.
                         topHeight += measured.Height;
                     }
                     if (dock.Value == DockStyle.Bottom)
                     {
                         // Add 'Bottom' to the style array once.
-                        if (!zStyles.Contains(DockStyle.Bottom)) zStyles.Add(DockStyle.Bottom);
+                        if (!dockSideOrder.Contains(DockStyle.Bottom)) dockSideOrder.Add(DockStyle.Bottom);
                         // Increment height.
                         bottomHeight += measured.Height;
                     }
                     if (dock.Value == DockStyle.Left)
                     {
                         // Add 'Left' to the style array once.
-                        if (!zStyles.Contains(DockStyle.Left)) zStyles.Add(DockStyle.Left);
+                        if (!dockSideOrder.Contains(DockStyle.Left)) dockSideOrder.Add(DockStyle.Left);
                         // Increment width.
                         leftWidth += measured.Width;
                     }
                     if (dock.Value == DockStyle.Right)
                     {
-                        if (!zStyles.Contains(DockStyle.Right)) zStyles.Add(DockStyle.Right);
+                        if (!dockSideOrder.Contains(DockStyle.Right)) dockSideOrder.Add(DockStyle.Right);
                         rightWidth += measured.Width;
                     }
                     if (dock.Value == DockStyle.Fill)
@@ -245,7 +245,7 @@ namespace System.Windows.Controls
             }
 
             // We ALWAYS add 'Fill' to the style array.
-            if (!zStyles.Contains(DockStyle.Fill)) zStyles.Add(DockStyle.Fill);
+            if (!dockSideOrder.Contains(DockStyle.Fill)) dockSideOrder.Add(DockStyle.Fill);
 
             // If somebody wants two fill-areas, let him know!
             if (numFillRequests > 1)
@@ -278,24 +278,24 @@ namespace System.Windows.Controls
             double reAllocHeight = arrangeSize.Height - topHeight - bottomHeight;
 
             // Re-arrange the widths and heights.
-            if (zStyles.IndexOf(DockStyle.Top) == 0)
+            if (dockSideOrder.IndexOf(DockStyle.Top) == 0)
             {
                 copyHeight -= topHeight;
                 tempCopyHeight -= topHeight;
                 tempTopHeight += topHeight;
                 copyTopHeight += topHeight;
 
-                if (zStyles.IndexOf(DockStyle.Bottom) == 1)
+                if (dockSideOrder.IndexOf(DockStyle.Bottom) == 1)
                 {
                     copyHeight -= bottomHeight;
                     tempCopyHeight -= bottomHeight;
                 }
-                else if (zStyles.IndexOf(DockStyle.Left) == 1)
+                else if (dockSideOrder.IndexOf(DockStyle.Left) == 1)
                 {
                     tempCopyWidth -= leftWidth;
                     copyLeftWidth += leftWidth;
 
-                    if (zStyles.IndexOf(DockStyle.Right) == 2)
+                    if (dockSideOrder.IndexOf(DockStyle.Right) == 2)
                     {
                         tempCopyWidth -= rightWidth;
                     }
@@ -304,11 +304,11 @@ namespace System.Windows.Controls
                         tempCopyHeight -= bottomHeight;
                     }
                 }
-                else if (zStyles.IndexOf(DockStyle.Right) == 1)
+                else if (dockSideOrder.IndexOf(DockStyle.Right) == 1)
                 {
                     tempCopyWidth -= rightWidth;
 
-                    if (zStyles.IndexOf(DockStyle.Left) == 2)
+                    if (dockSideOrder.IndexOf(DockStyle.Left) == 2)
                     {
                         tempCopyWidth -= leftWidth;
                         copyLeftWidth += leftWidth;
@@ -319,24 +319,24 @@ namespace System.Windows.Controls
                     }
                 }
             }
-            else if (zStyles.IndexOf(DockStyle.Bottom) == 0)
+            else if (dockSideOrder.IndexOf(DockStyle.Bottom) == 0)
             {
                 copyHeight -= bottomHeight;
                 tempCopyHeight -= bottomHeight;
 
-                if (zStyles.IndexOf(DockStyle.Top) == 1)
+                if (dockSideOrder.IndexOf(DockStyle.Top) == 1)
                 {
                     copyHeight -= topHeight;
                     tempCopyHeight -= topHeight;
                     tempTopHeight += topHeight;
                     copyTopHeight += topHeight;
                 }
-                else if (zStyles.IndexOf(DockStyle.Left) == 1)
+                else if (dockSideOrder.IndexOf(DockStyle.Left) == 1)
                 {
                     copyWidth -= leftWidth;
                     tempLeftWidth += leftWidth;
 
-                    if (zStyles.IndexOf(DockStyle.Right) == 2)
+                    if (dockSideOrder.IndexOf(DockStyle.Right) == 2)
                     {
                         copyWidth -= rightWidth;
                     }
@@ -346,11 +346,11 @@ namespace System.Windows.Controls
                         copyTopHeight += topHeight;
                     }
                 }
-                else if (zStyles.IndexOf(DockStyle.Right) == 1)
+                else if (dockSideOrder.IndexOf(DockStyle.Right) == 1)
                 {
                     copyWidth -= rightWidth;
 
-                    if (zStyles.IndexOf(DockStyle.Left) == 2)
+                    if (dockSideOrder.IndexOf(DockStyle.Left) == 2)
                     {
                         copyWidth -= leftWidth;
                         tempLeftWidth += leftWidth;
@@ -362,24 +362,24 @@ namespace System.Windows.Controls
                     }
                 }
             }
-            else if (zStyles.IndexOf(DockStyle.Left) == 0)
+            else if (dockSideOrder.IndexOf(DockStyle.Left) == 0)
             {
                 copyWidth -= leftWidth;
                 tempCopyWidth -= leftWidth;
                 copyLeftWidth += leftWidth;
                 tempLeftWidth += leftWidth;
 
-                if (zStyles.IndexOf(DockStyle.Right) == 1)
+                if (dockSideOrder.IndexOf(DockStyle.Right) == 1)
                 {
                     copyWidth -= rightWidth;
                     tempCopyWidth -= rightWidth;
                 }
-                else if (zStyles.IndexOf(DockStyle.Top) == 1)
+                else if (dockSideOrder.IndexOf(DockStyle.Top) == 1)
                 {
                     tempCopyHeight -= topHeight;
                     copyTopHeight += topHeight;
 
-                    if (zStyles.IndexOf(DockStyle.Bottom) == 2)
+                    if (dockSideOrder.IndexOf(DockStyle.Bottom) == 2)
                     {
                         tempCopyHeight -= bottomHeight;
                     }
@@ -388,11 +388,11 @@ namespace System.Windows.Controls
                         tempCopyWidth -= rightWidth;
                     }
                 }
-                else if (zStyles.IndexOf(DockStyle.Bottom) == 1)
+                else if (dockSideOrder.IndexOf(DockStyle.Bottom) == 1)
                 {
                     tempCopyHeight -= bottomHeight;
 
-                    if (zStyles.IndexOf(DockStyle.Top) == 2)
+                    if (dockSideOrder.IndexOf(DockStyle.Top) == 2)
                     {
                         tempCopyHeight -= topHeight;
                         copyTopHeight += topHeight;
@@ -403,24 +403,24 @@ namespace System.Windows.Controls
                     }
                 }
             }
-            else if (zStyles.IndexOf(DockStyle.Right) == 0)
+            else if (dockSideOrder.IndexOf(DockStyle.Right) == 0)
             {
                 copyWidth -= rightWidth;
                 tempCopyWidth -= rightWidth;
 
-                if (zStyles.IndexOf(DockStyle.Left) == 1)
+                if (dockSideOrder.IndexOf(DockStyle.Left) == 1)
                 {
                     copyWidth -= leftWidth;
                     tempCopyWidth -= leftWidth;
                     copyLeftWidth += leftWidth;
                     tempLeftWidth += leftWidth;
                 }
-                else if (zStyles.IndexOf(DockStyle.Top) == 1)
+                else if (dockSideOrder.IndexOf(DockStyle.Top) == 1)
                 {
                     copyHeight -= topHeight;
                     tempTopHeight += topHeight;
 
-                    if (zStyles.IndexOf(DockStyle.Bottom) == 2)
+                    if (dockSideOrder.IndexOf(DockStyle.Bottom) == 2)
                     {
                         copyHeight -= bottomHeight;
                     }
@@ -430,11 +430,11 @@ namespace System.Windows.Controls
                         copyLeftWidth += leftWidth;
                     }
                 }
-                else if (zStyles.IndexOf(DockStyle.Bottom) == 1)
+                else if (dockSideOrder.IndexOf(DockStyle.Bottom) == 1)
                 {
                     copyHeight -= bottomHeight;
 
-                    if (zStyles.IndexOf(DockStyle.Top) == 2)
+                    if (dockSideOrder.IndexOf(DockStyle.Top) == 2)
                     {
                         copyHeight -= topHeight;
                         tempTopHeight += topHeight;
@@ -468,12 +468,12 @@ namespace System.Windows.Controls
                     DockStyle? dock = (DockStyle?)GetDock(element);
                     if (dock == null)
                     {
-                        if (x != _uiElementCollection.Count - 1 || !zLockDefault)
+                        if (x != _uiElementCollection.Count - 1 || !lastChildFill)
                         {
                             dock = DockStyle.Left;
                         }
                     }
-                    if (x == _uiElementCollection.Count - 1 && zLockDefault)
+                    if (x == _uiElementCollection.Count - 1 && lastChildFill)
                     {
                         dock = DockStyle.Fill;
                     }

@@ -39,7 +39,7 @@ namespace System.Windows.Threading
 		/// One dispatcher shared by all threads, bound to whichever thread first reads
 		/// CurrentDispatcher.
 		/// </summary>
-		private static Dispatcher _temporaraShortCut;
+		private static Dispatcher _sharedDispatcher;
 		private object _reservedInputManager;
 		private Thread base_thread;
 
@@ -60,11 +60,11 @@ namespace System.Windows.Threading
 			get {
 				// Lazy creation without a lock; two threads reading at once may each create a
 				// dispatcher.
-				if (_temporaraShortCut == null)
+				if (_sharedDispatcher == null)
 				{
-					_temporaraShortCut = new Dispatcher();
+					_sharedDispatcher = new Dispatcher();
 				}
-				return _temporaraShortCut;
+				return _sharedDispatcher;
 			}
 		}
 
