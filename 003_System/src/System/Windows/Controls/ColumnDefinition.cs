@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Media;
-using Brushs = System.Windows.Media.Brushes;
 using System.Windows.Media.Animation;
 
 namespace System.Windows.Controls

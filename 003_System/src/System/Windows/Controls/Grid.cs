@@ -366,13 +366,12 @@ namespace System.Windows.Controls
             UIElementCollection children = Children;
             ColumnDefinitionCollection ColumnList = this.ColumnDefinitions;
             RowDefinitionCollection RowList = this.RowDefinitions;
-            Size size10 = availableSize;
             double[] columnMinWidth = new double[ColumnList.Count];
             double[] rowMinHeight = new double[RowList.Count];
             int childrenWithoutConstraints = 0;
             // Each child is measured with negative infinity on both axes instead of availableSize,
             // so DesiredSize comes only from the child's own size rules.
-            Size size6 = new Size(double.NegativeInfinity, double.NegativeInfinity);
+            Size unconstrainedSize = new Size(double.NegativeInfinity, double.NegativeInfinity);
             double widthScore = 0;
             double heightScore = 0;
 
@@ -387,7 +386,7 @@ namespace System.Windows.Controls
                         if ((childConstraint.Column >= 0 && childConstraint.Column < ColumnList.Count && childConstraint.ColSpan <= 1)
                             || (childConstraint.Row >= 0 && childConstraint.Row < RowList.Count && childConstraint.RowSpan <= 1))
                         {
-                            childElement.Measure(size6);
+                            childElement.Measure(unconstrainedSize);
                             Size desiredSize = childElement.DesiredSize;
                             if (childConstraint.Column >= 0 && childConstraint.Column < ColumnList.Count)
                             {
@@ -468,7 +467,7 @@ namespace System.Windows.Controls
                         if ((childConstraint.Column >= 0 && childConstraint.Column < ColumnList.Count && childConstraint.ColSpan > 1)
                             || (childConstraint.Row >= 0 && childConstraint.Row < RowList.Count && childConstraint.RowSpan > 1))
                         {
-                            childElement.Measure(size6);
+                            childElement.Measure(unconstrainedSize);
                             Size desiredSize = childElement.DesiredSize;
                             if (childConstraint.Column >= 0 && childConstraint.Column < ColumnList.Count)
                             {

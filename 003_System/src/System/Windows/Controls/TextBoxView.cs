@@ -392,14 +392,14 @@ namespace System.Windows.Controls
 				return null;
 			}
 
-			// Extract the birth position of the text
-			int birthPosition;
+			// The highest glyph index of the text
+			int maxIndex;
 			// The search runs over this line's glyph positions within the positions array that
 			// every LineRecord shares, so hitPos is an offset into the full text.
-			int hitPos = lineRecord.GetTextPositionFromDistance(x, out birthPosition);
+			int hitPos = lineRecord.GetTextPositionFromDistance(x, out maxIndex);
 
 			// Determine what direction to iterate over the glyph positions
-			LogicalDirection iterationDirection = (hitPos >= birthPosition) ? LogicalDirection.Forward : LogicalDirection.Backward;
+			LogicalDirection iterationDirection = (hitPos >= maxIndex) ? LogicalDirection.Forward : LogicalDirection.Backward;
 
 			// Convert the hit position to a text pointer and return the result
 			return _host.TextContainer.CreatePointerAtOffset(hitPos, iterationDirection);
@@ -484,9 +484,7 @@ namespace System.Windows.Controls
 		private Point TransformToDocumentSpace(Point inspect)
 		{
 			// This is an identity mapping: the view point is used unchanged as the document point.
-			Point wtf = inspect;
-
-			return wtf;
+			return inspect;
 		}
 
 		/// <summary>

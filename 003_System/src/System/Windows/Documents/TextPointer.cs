@@ -161,8 +161,7 @@ namespace System.Windows.Documents
 
         int ITextPointer.MoveByOffset(int count)
         {
-            int iRet = MoveByOffset(count);
-            return iRet;
+            return MoveByOffset(count);
         }
 
 

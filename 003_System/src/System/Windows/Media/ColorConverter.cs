@@ -102,10 +102,8 @@ namespace System.Windows.Media
 
 			if (destinationType == typeof (string))
 			{
-				Color Color1 = (Color) value;
-
 				// This produces the default "#AARRGGBB" text formatted with the given culture.
-				return Color1.ToString (culture);
+				return ((Color) value).ToString (culture);
 			}
 			
 			if (destinationType == typeof (Int32))
