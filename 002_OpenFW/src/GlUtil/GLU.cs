@@ -16,35 +16,35 @@ namespace OpenFW.GlUtil
             string actMethodName = "SetUpGdiCoordinateSystem";
 
             /* Disable plane-# clipping */
-            bool vHasClipPlaneNo = OTK.GL.IsEnabled(OTK.EnableCap.ClipPlane0);
+            bool clipPlaneEnabled = OTK.GL.IsEnabled(OTK.EnableCap.ClipPlane0);
             // Clip planes from an earlier SetClipRectangleGdiCS would still cut geometry under the
             // new coordinates, so all four are switched off first.
             if (!suppressErrorCheck) { Globals.CheckError(typeof(GLU).Name, actMethodName, "GL.IsEnabled-1"); }
-            if (vHasClipPlaneNo)
+            if (clipPlaneEnabled)
             {
                 Console.WriteLine("The set-up of a new coordinate system needs 'ClipPlane0' to be disabled.");
                 OTK.GL.Disable(OTK.EnableCap.ClipPlane0);
                 if (!suppressErrorCheck) { Globals.CheckError(typeof(GLU).Name, actMethodName, "GL.Disable-1"); }
             }
-            vHasClipPlaneNo = OTK.GL.IsEnabled(OTK.EnableCap.ClipPlane1);
+            clipPlaneEnabled = OTK.GL.IsEnabled(OTK.EnableCap.ClipPlane1);
             if (!suppressErrorCheck) { Globals.CheckError(typeof(GLU).Name, actMethodName, "GL.IsEnabled-2"); }
-            if (vHasClipPlaneNo)
+            if (clipPlaneEnabled)
             {
                 Console.WriteLine("The set-up of a new coordinate system needs 'ClipPlane1' to be disabled.");
                 OTK.GL.Disable(OTK.EnableCap.ClipPlane1);
                 if (!suppressErrorCheck) { Globals.CheckError(typeof(GLU).Name, actMethodName, "GL.Disable-2"); }
             }
-            vHasClipPlaneNo = OTK.GL.IsEnabled(OTK.EnableCap.ClipPlane2);
+            clipPlaneEnabled = OTK.GL.IsEnabled(OTK.EnableCap.ClipPlane2);
             if (!suppressErrorCheck) { Globals.CheckError(typeof(GLU).Name, actMethodName, "GL.IsEnabled-3"); }
-            if (vHasClipPlaneNo)
+            if (clipPlaneEnabled)
             {
                 Console.WriteLine("The set-up of a new coordinate system needs 'ClipPlane2' to be disabled.");
                 OTK.GL.Disable(OTK.EnableCap.ClipPlane2);
                 if (!suppressErrorCheck) { Globals.CheckError(typeof(GLU).Name, actMethodName, "GL.Disable-3"); }
             }
-            vHasClipPlaneNo = OTK.GL.IsEnabled(OTK.EnableCap.ClipPlane3);
+            clipPlaneEnabled = OTK.GL.IsEnabled(OTK.EnableCap.ClipPlane3);
             if (!suppressErrorCheck) { Globals.CheckError(typeof(GLU).Name, actMethodName, "GL.IsEnabled-4"); }
-            if (vHasClipPlaneNo)
+            if (clipPlaneEnabled)
             {
                 Console.WriteLine("The set-up of a new coordinate system needs 'ClipPlane3' to be disabled.");
                 OTK.GL.Disable(OTK.EnableCap.ClipPlane3);

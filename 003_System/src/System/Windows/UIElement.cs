@@ -1225,9 +1225,9 @@ namespace System.Windows
                                             // the mouse leaves.
                                             SetValue(setValueKey, style.Setters[j].Value);
                                             needUpdate = true;
-                                            PropertyMetadata kmetadata = setValueKey.GetMetadata(this.GetType());
-                                            FrameworkPropertyMetadata fkmetadata = kmetadata as FrameworkPropertyMetadata;
-                                            if (fkmetadata != null && fkmetadata.AffectsRender)
+                                            PropertyMetadata metadata = setValueKey.GetMetadata(this.GetType());
+                                            FrameworkPropertyMetadata frameworkMetadata = metadata as FrameworkPropertyMetadata;
+                                            if (frameworkMetadata != null && frameworkMetadata.AffectsRender)
                                             {
                                                 needRender = true;
                                             }
@@ -1303,9 +1303,9 @@ namespace System.Windows
                                                 style.Triggers[i].ExitActions.Remove(restoreAction);
                                                 needUpdate = true;
                                             }
-                                            PropertyMetadata kmetadata = setValueKey.GetMetadata(this.GetType());
-                                            FrameworkPropertyMetadata fkmetadata = kmetadata as FrameworkPropertyMetadata;
-                                            if (fkmetadata != null && fkmetadata.AffectsRender)
+                                            PropertyMetadata metadata = setValueKey.GetMetadata(this.GetType());
+                                            FrameworkPropertyMetadata frameworkMetadata = metadata as FrameworkPropertyMetadata;
+                                            if (frameworkMetadata != null && frameworkMetadata.AffectsRender)
                                             {
                                                 needRender = true;
                                             }
