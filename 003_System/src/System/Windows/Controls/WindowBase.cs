@@ -443,13 +443,13 @@ namespace System.Windows.Controls
 					Marshal.FreeHGlobal( data );
 				}
 
-				else if (clientRequest.target == ipcWindow.XA_UTF8_STRING) {
+				else if (clientRequest.target == ipcWindow.XA_UTF8_STRING || clientRequest.target == ipcWindow.XA_STRING) {
 
-					X11.Diagnostics.ConsoleMessageSink.WriteInfo( null, this.GetType().Name + "::ProcessMessage () Provide requested format '{0}', that is acquired by a 'SelectionRequest' event.", "UTF8_STRING");
+					X11.Diagnostics.ConsoleMessageSink.WriteInfo( null, this.GetType().Name + "::ProcessMessage () Provide requested format '{0}', that is acquired by a 'SelectionRequest' event.", (clientRequest.target == ipcWindow.XA_STRING ? "STRING" : "UTF8_STRING"));
 
-					// Encodes the current clipboard text as UTF-8. The property length is the byte
-					// count, not the character count. For example, "ä" gives 2 bytes and a length
-					// of 2.
+					// Encodes the current clipboard text as UTF-8, for STRING as well. The property
+					// length is the byte count, not the character count. For example, "ä" gives 2
+					// bytes and a length of 2.
 					Byte[] data = Encoding.UTF8.GetBytes( Clipboard.ClipboardbufferText );
 					IntPtr clipboardBuffer = Marshal.AllocHGlobal( Marshal.SizeOf( typeof(byte) ) * data.Length );
 					Marshal.Copy(data, 0, clipboardBuffer, data.Length);
@@ -459,31 +459,11 @@ namespace System.Windows.Controls
 						clientRequest.display, 
 						clientRequest.requestor, 
 						clientRequest.property, 
-						ipcWindow.XA_UTF8_STRING, 
+						clientRequest.target, 
 						(TInt) 8, 
 						(TInt) 0, 
 						clipboardBuffer, 
 						(TInt) data.Length
-					);
-					Marshal.FreeHGlobal(clipboardBuffer);
-				}
-				else if (clientRequest.target == ipcWindow.XA_STRING) {
-
-					X11.Diagnostics.ConsoleMessageSink.WriteInfo( null, this.GetType().Name + "::ProcessMessage () Provide requested format '{0}', that is acquired by a 'SelectionRequest' event.", "STRING");
-
-					String text = Clipboard.ClipboardbufferText;
-					Byte[] textBytes = Encoding.UTF8.GetBytes( text );
-					IntPtr clipboardBuffer = Marshal.AllocHGlobal( Marshal.SizeOf( typeof(byte) ) * textBytes.Length );
-					Marshal.Copy(textBytes, 0, clipboardBuffer, textBytes.Length);
-					X11lib.XChangeProperty(
-						clientRequest.display, 
-						clientRequest.requestor, 
-						clientRequest.property, 
-						ipcWindow.XA_STRING, 
-						(TInt) 8, 
-						(TInt) 0, 
-						clipboardBuffer, 
-						(TInt) textBytes.Length
 					);
 					Marshal.FreeHGlobal(clipboardBuffer);
 				}
