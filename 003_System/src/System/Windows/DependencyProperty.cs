@@ -379,70 +379,7 @@ namespace System.Windows
         /// </summary>
         public static DependencyProperty RegisterAttached(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata, ValidateValueCallback validateValueCallback)
         {
-            if (string.IsNullOrWhiteSpace(name))
-            {
-                throw new ArgumentNullException("name");
-            }
-            if (propertyType == null)
-            {
-                throw new ArgumentNullException("propertyType");
-            }
-            if (ownerType == null)
-            {
-                throw new ArgumentNullException("ownerType");
-            }
-            if (typeMetadata == null)
-            {
-                throw new ArgumentNullException("typeMetadata");
-            }
-
-            // Does such a dependency property for the owner type already exist?
-            OwnertypeDepPropDictionary ownertypeDepPropDictionary = null;
-            lock (Synchronized)
-            {
-                if (_typeProperties.ContainsKey(ownerType))
-                {
-                    ownertypeDepPropDictionary = _typeProperties[ownerType];
-                    if (ownertypeDepPropDictionary.ContainsKey(name))
-                    {
-                        ConsoleMessageSink.WriteInfo(null, "DependencyProperty::Register (): Dependency property '" + name + "' for type '" + ownerType.Name + "' already registered.");
-                        return ownertypeDepPropDictionary[name];
-                    }
-                }
-
-                // Initialize a default value for types which are not nullable.
-                if (typeMetadata.DefaultValue == UnsetValue)
-                {
-                    if (propertyType.IsValueType)
-                    {
-                        typeMetadata.DefaultValue = Activator.CreateInstance(propertyType);
-                    }
-                    else
-                    {
-                        typeMetadata.DefaultValue = null;
-                    }
-                }
-
-                // Register dependency property.
-                DependencyProperty dependencyProperty = new DependencyProperty();
-                dependencyProperty._name = name;
-                dependencyProperty._propertyType = propertyType;
-                dependencyProperty._ownerType = ownerType;
-                dependencyProperty._typeMetadata = typeMetadata;
-                dependencyProperty._validateValueCallback = validateValueCallback;
-
-                if (ownertypeDepPropDictionary != null)
-                {
-                    ownertypeDepPropDictionary.Add(name, dependencyProperty);
-                }
-                else
-                {
-                    ownertypeDepPropDictionary = new OwnertypeDepPropDictionary();
-                    _typeProperties.Add(ownerType, ownertypeDepPropDictionary);
-                    ownertypeDepPropDictionary.Add(name, dependencyProperty);
-                }
-                return dependencyProperty;
-            }
+            return Register(name, propertyType, ownerType, typeMetadata, validateValueCallback);
         }
 
         /// <summary>
