@@ -356,9 +356,6 @@ namespace OpenFW.FtUtil {
                         OpenTK.Graphics.OpenGL.PixelType.UnsignedByte);
 
                     _pages.Add(pageIndex, page);
-                } else {
-                    // The page's glyphs are loaded already; a second load would overwrite them.
-                    return;
                 }
 
                 FtFontPage rootPage = _pages[pageIndex];
