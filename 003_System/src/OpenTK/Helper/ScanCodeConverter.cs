@@ -148,8 +148,8 @@ namespace OpenTK.Helper
                  // Enter line. Return always becomes Enter, because the desktop enum used here has
                  // no separate keypad Enter value. The digit-row keys D0 to D9 become Number0 to
                  // Number9. The numeric keypad keys, including the Divide, Multiply, Add, Subtract
-                 // and Decimal operators, become the Keypad entries. The Oem punctuation keys become the named
-                 // symbols, with OemQuestion as Slash and OemPipe as BackSlash. Every other
+                 // and Decimal operators, become the Keypad entries. The Oem punctuation keys
+                 // become the named symbols, with OemQuestion as Slash and OemPipe as BackSlash. Every other
                  // desktop key falls through to the final else and throws. This includes media,
                  // browser and Pause keys, as well as Oem keys not listed here. Keep both tables
                  // in step when a key is added: a key present in only one direction converts one
