@@ -167,9 +167,8 @@ namespace System.Windows.Controls
             string prompt, string title, 
             MessageBoxImage icon = MessageBoxImage.Information)
         {
-            var ib = new InputBox(parent, 800, 150, title, prompt, icon);
-            ib.ShowModal();
-            return ib._result;
+            string text;
+            return Show(parent, prompt, title, out text, icon);
         }
 
         /// <summary>
