@@ -417,6 +417,38 @@ namespace OglAppealingApp.Tests
             });
         }
 
+        [Fact]
+        public void Grid_scales_star_lanes_to_MaxWidth_and_MinHeight_and_gives_0_star_lanes_no_size()
+        {
+            GuiThread.Run(() =>
+            {
+                // Two columns and two rows, the first of each "star": a sized child in the first
+                // cell and a plain one, which is given back, in the last.
+                Func<Grid, string, FrameworkElement, FrameworkElement> fill = (grid, star, first) =>
+                {
+                    grid.AddColumn(star);
+                    grid.AddColumn("1*");
+                    grid.AddRow(star);
+                    grid.AddRow("1*");
+                    FrameworkElement corner = new FrameworkElement();
+                    Grid.SetColumn(corner, 1);
+                    Grid.SetRow(corner, 1);
+                    grid.AddChild(first);
+                    grid.AddChild(corner);
+                    return corner;
+                };
+                Grid limited = new Grid { MaxWidth = 100, MinHeight = 150, HorizontalAlignment = HorizontalAlignment.Left, VerticalAlignment = VerticalAlignment.Top };
+                FrameworkElement scaled = fill(limited, "1*", Element(new FrameworkElement(), 60, 30));
+                limited.Arrange(new Rect(0, 0, 400, 400));
+                AssertPlaced(scaled, 50, 75, 50, 75);
+
+                Grid zeroStar = new Grid();
+                FrameworkElement rest = fill(zeroStar, "0*", Element(new FrameworkElement(), 10, 10));
+                zeroStar.Arrange(new Rect(0, 0, 100, 40));
+                AssertPlaced(rest, 0, 0, 100, 40);
+            });
+        }
+
         // ---- The layout rules the start rests on ----
 
         [Fact]

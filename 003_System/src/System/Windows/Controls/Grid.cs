@@ -400,9 +400,8 @@ namespace System.Windows.Controls
                                         // widthScore is the largest value of desired width divided
                                         // by factor, meaning the width that one unit of star must
                                         // provide. For example, a 60-wide child in a 2* column
-                                        // gives 30. If the factor is 0 but the width is positive,
-                                        // the result is infinity.
-                                        if (ColumnList[childConstraint.Column].ExpansionFactor > 0 || desiredSize.Width > 0)
+                                        // gives 30. A column with factor 0 adds no score.
+                                        if (ColumnList[childConstraint.Column].ExpansionFactor > 0 && desiredSize.Width > 0)
                                         {
                                             widthScore = Math.Max(widthScore, desiredSize.Width / ColumnList[childConstraint.Column].ExpansionFactor);
                                         }
@@ -428,7 +427,7 @@ namespace System.Windows.Controls
                                     }
                                     else
                                     {
-                                        if (RowList[childConstraint.Row].ExpansionFactor > 0 || desiredSize.Height > 0)
+                                        if (RowList[childConstraint.Row].ExpansionFactor > 0 && desiredSize.Height > 0)
                                         {
                                             heightScore = Math.Max(heightScore, desiredSize.Height / RowList[childConstraint.Row].ExpansionFactor);
                                         }
@@ -630,14 +629,13 @@ namespace System.Windows.Controls
             double usedMaxWidth = Math.Min(this.MaxWidth, Math.Max(this.MinWidth, columnWidthTotal));
             double usedMaxHeight = Math.Min(this.MaxHeight, Math.Max(this.MinHeight, rowsHeightTotal));
             double factorWidth = 1;
-            // When the content is wider than the target, the scale factor is the overflow divided
-            // by the expandable width. For example, an overflow of 20 over 80 expandable gives
-            // 0.25.
+            // When the content is wider than the target, the expandable width shrinks by the
+            // overflow. For example, an overflow of 20 over 80 expandable gives a factor of 0.75.
             if (usedMaxWidth < columnWidthTotal)
             {
                 if (sumColumnExpandableSize != 0 && sumColumnExpandableSize > columnWidthTotal - usedMaxWidth)
                 {
-                    factorWidth = (columnWidthTotal - usedMaxWidth) / sumColumnExpandableSize;
+                    factorWidth = 1 - (columnWidthTotal - usedMaxWidth) / sumColumnExpandableSize;
                 }
                 else
                 {
@@ -645,13 +643,13 @@ namespace System.Windows.Controls
                 }
             }
 
-            // When MinWidth is larger than the content, the factor comes out negative. For
-            // example, a total of 100, a target of 150 and 100 expandable gives -0.5.
+            // When MinWidth is larger than the content, the expandable width grows by the gap. For
+            // example, a total of 100, a target of 150 and 100 expandable gives 1.5.
             if (usedMaxWidth > columnWidthTotal)
             {
                 if (sumColumnExpandableSize != 0)
                 {
-                    factorWidth = (columnWidthTotal - usedMaxWidth) / sumColumnExpandableSize;
+                    factorWidth = 1 - (columnWidthTotal - usedMaxWidth) / sumColumnExpandableSize;
                 }
                 else
                 {
@@ -664,7 +662,7 @@ namespace System.Windows.Controls
             {
                 if (sumRowsExpandableSize != 0 && sumRowsExpandableSize > rowsHeightTotal - usedMaxHeight)
                 {
-                    factorHeight = (rowsHeightTotal - usedMaxHeight) / sumRowsExpandableSize;
+                    factorHeight = 1 - (rowsHeightTotal - usedMaxHeight) / sumRowsExpandableSize;
                 }
                 else
                 {
@@ -675,7 +673,7 @@ namespace System.Windows.Controls
             {
                 if (sumRowsExpandableSize != 0)
                 {
-                    factorHeight = (rowsHeightTotal - usedMaxHeight) / sumRowsExpandableSize;
+                    factorHeight = 1 - (rowsHeightTotal - usedMaxHeight) / sumRowsExpandableSize;
                 }
                 else
                 {
