@@ -358,6 +358,28 @@ namespace OglAppealingApp.Tests
         }
 
         [Fact]
+        public void A_right_aligned_TextBox_draws_its_text_at_the_right()
+        {
+            Bitmap shot = null;
+            ShowModal("Lib Align", owner =>
+            {
+                TextBox box = new TextBox { Text = "MM", TextAlignment = TextAlignment.Right, Background = new SolidColorBrush(Colors.White), Foreground = new SolidColorBrush(Colors.Black) };
+                new TwoCellDialog(owner, "Lib Align").Place(box, new TextBox()).ShowModal();
+                return 0;
+            }, id =>
+            {
+                shot = Screenshot(id);
+                AppProcess.SendDeleteWindow(id);
+            });
+            using (shot)
+            {
+                Func<System.Drawing.Color, bool> dark = c => c.R < 100 && c.G < 100 && c.B < 100;
+                Assert.Equal(0, AppProcess.Count(shot, new Rectangle(0, 0, 50, 100), dark));
+                Assert.True(AppProcess.Count(shot, new Rectangle(50, 0, 50, 100), dark) > 20);
+            }
+        }
+
+        [Fact]
         public void Clicks_toggle_IsChecked_and_pass_through_indeterminate_with_IsThreeState()
         {
             List<string> calls = new List<string>();

@@ -368,6 +368,13 @@ namespace System.Windows.Controls
                         // exactly .5: 5.6 gives 6, and both 5.4 and 5.5 give 5.
                         ftText = new FtText(family, theText, fontSizeInPx, fontWeight.ToFtFontWeight(), GlyphVisualEffectsHelper.ToGlyphVisualEffects(fontStyle != FontStyle.Normal, false, false, false), (int)(textArea.Left + 0.49 /* rounding-up micro-adjustment */), (int)lineDeltaY, foreColor.Color4, false, false);
                         ftText.OutlineThickness = 0;
+                        // Center and Right move the text by all or half of the width that it
+                        // leaves free within maxDeltaX.
+                        if (textAlign == TextAlignment.Center || textAlign == TextAlignment.Right)
+                        {
+                            double freeWidth = Math.Max(0.0, maxDeltaX - ftText.MeasureLtR().X);
+                            ftText.StartX = (int)(textArea.Left + ((textAlign == TextAlignment.Center) ? (freeWidth / 2.0) : freeWidth) + 0.49);
+                        }
                         clippingContent = ftText.RenderLtR();
 
                         renderedText.Add(new Tuple<TextBoxView.LineRecord, FtText, GlStringToTextureMapping>(formattedLine, ftText, clippingContent));
