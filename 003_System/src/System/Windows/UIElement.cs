@@ -166,6 +166,8 @@ namespace System.Windows
             FocusWithinProperty = new FocusWithinProperty();
 
             IsEnabledChangedKey = new EventPrivateKey();
+            IsKeyboardFocusedChangedKey = new EventPrivateKey();
+            IsKeyboardFocusWithinChangedKey = new EventPrivateKey();
             IsMouseCapturedChangedKey = new EventPrivateKey();
             IsVisibleChangedKey = new EventPrivateKey();
             FocusableChangedKey = new EventPrivateKey();
