@@ -241,7 +241,7 @@ namespace System.Windows
 				// Once the visual is dirty, it's parent better be dirty too.
 				// We need to do this all the way up the tree.
 				//
-				PropagateFlags(this, VisualFlags.HitTestBoudsDirty);
+				PropagateFlags(VisualTreeHelper.ParentVisual(this), VisualFlags.HitTestBoudsDirty);
 			}
 		}
 
