@@ -66,13 +66,12 @@ namespace System.Windows.Controls
             }
         }
         /// <summary>
-        /// Only the four sides pass this check, so Fill is not accepted here. Unboxing throws if o
-        /// is not a DockStyle.
+        /// The four sides and Fill pass this check. Unboxing throws if o is not a DockStyle.
         /// </summary>
         internal static bool IsValidDock(object o)
         {
             DockStyle dock = (DockStyle)o;
-            return dock == DockStyle.Left || dock == DockStyle.Top ||  dock == DockStyle.Right || dock == DockStyle.Bottom;
+            return dock == DockStyle.Left || dock == DockStyle.Top ||  dock == DockStyle.Right || dock == DockStyle.Bottom || dock == DockStyle.Fill;
         }
         #endregion
 
